@@ -477,7 +477,7 @@ namespace RALVAVAN.WCF
                         {
                             r += ".xml";
                         }
-                        if (r.ToLower() == viewName.ToLower())
+                        if (r.ToLower() == currentViewFileName.ToLower())
                         {
                             r = null;
                         }

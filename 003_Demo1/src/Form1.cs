@@ -141,7 +141,7 @@ namespace Demo_1
                         deviceData.rowArray = newRowArrayValue;
 
                         // Sends the shortened list back only to the device that swiped.
-                        DataExchangeService.servicePostData(clientIP, dataName_rowArray, newRowArrayValue);
+                        DataExchangeService.servicePostData(clientIP, myViewName, dataName_rowArray, newRowArrayValue);
 
                         UpdateTextGUIObject(textBox_rowArray, newRowArrayValue);
                     }
