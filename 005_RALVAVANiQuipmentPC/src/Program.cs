@@ -14,7 +14,7 @@ namespace RALVAVAN.iQuipment_PC
             Application.EnableVisualStyles();
             // This must run before the first window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new UserManagement());
+            Application.Run(new Form_treeView());
         }
     }
 }

@@ -36,6 +36,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             // Every accept, reject, block, remove, edit or revoke stays in memory until this call.
             UserApproveProcess.saveSettings();
+            UserApproveProcess.newRequestEvent -= new UserApproveProcess.openRequesstAdded(UserApproveProcess_newRequestEvent);
         }
 
         void UserApproveProcess_newRequestEvent()

@@ -10,6 +10,7 @@ using System.Web;
 using System.IO.Ports;
 using System.ComponentModel.Design;
 using RALVAVAN.iQuipment_PC;
+using GlobalAndAppSettings;
 
 namespace RALVAVAN.iQuipment_PC
 {

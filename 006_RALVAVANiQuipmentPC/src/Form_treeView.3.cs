@@ -9,6 +9,7 @@ using System.Security.Principal;
 using RALVAVAN.WCF;
 using System.ServiceModel;
 using RALVAVAN;
+using GlobalAndAppSettings;
 
 namespace RALVAVAN.iQuipment_PC 
 {

@@ -1,12 +1,7 @@
 namespace RALVAVAN.iQuipment_PC
 {
-    using RALVAVAN.FileDownload;
-    using RALVAVAN.FileDownloadService;
-    using RALVAVAN.FileDownloadServices;
+    using GlobalAndAppSettings;
     using RALVAVAN.SSL_PortBinding;
-    using RALVAVAN.UserManagement;
-    using RALVAVAN.UserManagement_ClightSOAP_Services;
-    using _RALVAVAN;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -1112,5 +1107,65 @@ namespace RALVAVAN.iQuipment_PC
             xmlTreeView.SelectedNode.ExpandAll();
         }
 
+        private void button_model_OK_Click(object sender, EventArgs e)
+        {
+            if (comboBox_model.Text.Length > 0)
+            {
+                xmlTreeView.SelectedNode.Nodes.Clear();
+                xmlTreeView.SelectedNode.Nodes.Add(comboBox_model.Text);
+            }
+            panel_model.Hide();
+            xmlTreeView.SelectedNode.ExpandAll();
+        }
+
+        private void button_model_cancel_Click(object sender, EventArgs e)
+        {
+            panel_model.Hide();
+        }
+
+        private void getFileURLToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string url = fileDownloadHosting.getFileUrl();
+            if (!String.IsNullOrEmpty(url))
+            {
+                MessageBox.Show(url, "File URL");
+            }
+        }
+
+        private void getImageLibraryURLToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            iConList.Form1 imageLib = new iConList.Form1();
+            if (imageLib.ShowDialog() == DialogResult.OK)
+            {
+                MessageBox.Show(fileDownloadHosting.getImageLibUrl(imageLib.selectedImage), "Icon Library URL");
+            }
+        }
+
+        private void fAQToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            launchUrlInDefaultBrowser(faqUrl);
+        }
+
+        private void checkUpdateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            launchUrlInDefaultBrowser(productUrl);
+        }
+
+        private void aboutRALVAVANIncToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            launchUrlInDefaultBrowser(ralvavanUrl);
+        }
+
+        private void launchUrlInDefaultBrowser(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
     }
 }

@@ -935,7 +935,7 @@ namespace RALVAVAN
 
         public static string dataServices_Endpointaddress()
         {
-            return "net.tcp://localhost:" + _dataService_PortNumber + "/iphone";
+            return "net.tcp://localhost:" + _dataService_PortNumber + "/iphone/";
         }
 
         //dataExchangeClient

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RALVAVAN
+{
+    [DataContract]
+    public class Post
+    {
+    }
+}
