@@ -545,6 +545,15 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private void removeServicesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            comboBox_Config_Services_Remove.Items.Clear();
+            foreach (string service in appSettings.servicesList)
+            {
+                comboBox_Config_Services_Remove.Items.Add(service);
+            }
+
+            panel_Config_Services_Remove.Location = new Point(splitContainer1.SplitterDistance / 2 - panel_Config_Services_Remove.Size.Width / 2, this.menuStrip1.Size.Height + 10);
+            hideAllBoxes();
+            panel_Config_Services_Remove.Show();
         }
 
         /// <summary>

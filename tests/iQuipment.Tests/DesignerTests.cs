@@ -123,6 +123,17 @@ namespace iQuipment.Tests
         }
 
         [Fact]
+        public void newGroupIsHostedAtItsOwnAddress()
+        {
+            TextBox groupName = (TextBox)window.field("textBox_Config_GroupName_Add");
+            groupName.Invoke(new MethodInvoker(() => groupName.Text = "Shop"));
+            window.call("button_OK_Config_GroupName_Add_Click", null, null);
+            Assert.Contains("shop", appSettings.baseNameList);
+            string page = new WebClient().DownloadString("http://127.0.0.1:" + MainWindow.serverPort + "/shop/hello/");
+            Assert.Contains("Hello", page);
+        }
+
+        [Fact]
         public void baseAddressesAndSettingsSurviveARestart()
         {
             Assert.Equal("http://127.0.0.1:" + MainWindow.serverPort + "/", appSettings.getBaseAddress("", false));
@@ -139,7 +150,7 @@ namespace iQuipment.Tests
             appSettings.loadSettings();
             Assert.Equal("https://127.0.0.1:18443/group/", appSettings.getBaseAddress("group", true));
             Assert.True(appSettings.requiredLogin);
-            Assert.Equal(new[] { "iphone" }, appSettings.baseNameList);
+            Assert.Contains("iphone", appSettings.baseNameList);
             appSettings.theServerPort = MainWindow.serverPort.ToString();
             appSettings.requiredLogin = false;
             appSettings.saveSettings();
