@@ -91,7 +91,8 @@ namespace iQuipment.Tests
             Assert.Equal(new[] { "title", "row", "row" }, texts(section));
 
             window.form.Invoke(new MethodInvoker(() => tree.SelectedNode = view.Nodes[0]));
-            ((MaskedTextBox)window.field("maskedTextBox_userTextEntry")).Invoke(new MethodInvoker(() => ((MaskedTextBox)window.field("maskedTextBox_userTextEntry")).Text = "pump"));
+            MaskedTextBox entry = (MaskedTextBox)window.field("maskedTextBox_userTextEntry");
+            entry.Invoke(new MethodInvoker(() => entry.Text = "pump"));
             window.call("button_OK_Click", null, null);
 
             string xml = File.ReadAllText("pump.xml");

@@ -36,14 +36,14 @@ namespace RALVAVAN.iQuipment_PC.FileDownload
         public Stream getFile(string fileName)
         {
             // A name with a path part, a drive or ".." could leave the folder: it is answered as missing.
-            if (String.IsNullOrEmpty(fileName) || fileName.IndexOfAny(new char[] { '/', '\\', ':' }) >= 0 || fileName.Contains("..") ||
-                !File.Exists(Path.Combine(getBaseFolder(), fileName)))
+            string path = Path.Combine(getBaseFolder(), fileName ?? "");
+            if (String.IsNullOrEmpty(fileName) || fileName.IndexOfAny(new char[] { '/', '\\', ':' }) >= 0 || fileName.Contains("..") || !File.Exists(path))
             {
                 WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
                 return null;
             }
             WebOperationContext.Current.OutgoingResponse.ContentType = System.Web.MimeMapping.GetMimeMapping(fileName);
-            return File.OpenRead(Path.Combine(getBaseFolder(), fileName));
+            return File.OpenRead(path);
         }
     }
 }
