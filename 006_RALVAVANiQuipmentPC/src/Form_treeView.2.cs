@@ -953,7 +953,7 @@ namespace RALVAVAN.iQuipment_PC
             {
                 // Removes the selected node together with its whole subtree, wherever it sits in
                 // the tree.
-                xmlTreeView.Nodes.Remove(xmlTreeView.SelectedNode);
+                xmlTreeView.SelectedNode.Remove();
             }
         }
     }

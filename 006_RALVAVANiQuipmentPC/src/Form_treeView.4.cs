@@ -1043,7 +1043,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             string temp = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             // This opens the examples folder under the user's documents folder, then the SDK page.
-            Process.Start(temp + "\\iQuipment SDK Examples");
+            launchUrlInDefaultBrowser(temp + "\\iQuipment SDK Examples");
             launchUrlInDefaultBrowser(sdkUrl);
         }
 

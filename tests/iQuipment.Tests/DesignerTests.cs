@@ -104,6 +104,40 @@ namespace iQuipment.Tests
             reopened.Nodes.Add(TreeView_Xml.openXmlFile_IntoTreeView("pump.xml").Nodes[0]);
             TreeView_Xml.TreeViewToXml(reopened, "reopened");
             Assert.Equal(xml, File.ReadAllText("reopened.xml"));
+
+            // "remove" on a nested row, answered Yes, takes the row and its subtree; the next
+            // entry writes the view without it.
+            IAsyncResult removing = window.form.BeginInvoke(new MethodInvoker(() => menu(section.Nodes[2], global.remove)));
+            answerYes();
+            window.form.EndInvoke(removing);
+            Assert.Equal(new[] { "title", "row" }, texts(section));
+            window.form.Invoke(new MethodInvoker(() => tree.SelectedNode = view.Nodes[0]));
+            entry.Invoke(new MethodInvoker(() => entry.Text = "pump"));
+            window.call("button_OK_Click", null, null);
+            int rows(string text) => text.Split(new[] { "<row>" }, StringSplitOptions.None).Length - 1;
+            Assert.Equal(rows(xml) - 1, rows(File.ReadAllText("pump.xml")));
+        }
+
+        /// <summary>
+        /// Presses Yes on the message box the window's thread is showing.
+        /// </summary>
+        void answerYes()
+        {
+            for (int tries = 0; tries < 100; tries++)
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    foreach (Control control in open.Controls)
+                    {
+                        if (open != window.form && control is Button && control.Text.Replace("&", "") == "Yes")
+                        {
+                            open.Invoke(new MethodInvoker(((Button)control).PerformClick));
+                            return;
+                        }
+                    }
+                }
+                System.Threading.Thread.Sleep(100);
+            }
         }
 
         static string[] texts(TreeNode node)
