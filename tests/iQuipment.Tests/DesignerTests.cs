@@ -123,21 +123,26 @@ namespace iQuipment.Tests
         /// </summary>
         void answerYes()
         {
-            for (int tries = 0; tries < 100; tries++)
+            // The open forms are read on the window's thread, which adds the message box to them.
+            Button yes = null;
+            for (int tries = 0; tries < 100 && yes == null; tries++)
             {
-                foreach (Form open in Application.OpenForms)
+                System.Threading.Thread.Sleep(100);
+                window.form.Invoke(new MethodInvoker(() =>
                 {
-                    foreach (Control control in open.Controls)
+                    foreach (Form open in Application.OpenForms)
                     {
-                        if (open != window.form && control is Button && control.Text.Replace("&", "") == "Yes")
+                        foreach (Control control in open.Controls)
                         {
-                            open.Invoke(new MethodInvoker(((Button)control).PerformClick));
-                            return;
+                            if (open != window.form && control is Button && control.Text.Replace("&", "") == "Yes")
+                            {
+                                yes = (Button)control;
+                            }
                         }
                     }
-                }
-                System.Threading.Thread.Sleep(100);
+                }));
             }
+            window.form.Invoke(new MethodInvoker(yes.PerformClick));
         }
 
         static string[] texts(TreeNode node)
