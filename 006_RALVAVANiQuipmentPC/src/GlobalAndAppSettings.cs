@@ -160,7 +160,7 @@ namespace GlobalAndAppSettings
 
         public static string getBaseAddress(string baseName, bool https)
         {
-            string port = https ? (String.IsNullOrEmpty(theServer_SSL_Port) ? "443" : theServer_SSL_Port) : (String.IsNullOrEmpty(theServerPort) ? "80" : theServerPort);
+            string port = https ? (String.IsNullOrEmpty(theServer_SSL_Port) ? global.defaultServer_SSL_PortNumber : theServer_SSL_Port) : (String.IsNullOrEmpty(theServerPort) ? "80" : theServerPort);
             string group = String.IsNullOrEmpty(baseName) ? "" : baseName + "/";
             return (https ? "https" : "http") + "://" + serverName + ":" + port + "/" + group;
         }
