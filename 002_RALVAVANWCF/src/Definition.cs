@@ -83,7 +83,7 @@ namespace RALVAVAN.WCF
       
         public static event DataExchangeErrorDelegate dataExchangeErrorEvent;
 
-        public DataExchangeService()
+        static DataExchangeService()
         {
             dataExchangeErrorEvent += new DataExchangeErrorDelegate(DataExchangeService_dataExchangeErrorEvent);
             clientBeginRequestData_ID_Event += new clientBeginRequestData_ID_Delegate(DataExchangeService_clientBeginRequestData_ID_Event);
@@ -92,31 +92,31 @@ namespace RALVAVAN.WCF
             clientSetData_ID_Event += new ClientSetData_ID_Delegate(DataExchangeService_clientSetData_ID_Event);
             clientDeleteData_ID_Event += new ClientDeleteData_ID_Delegate(DataExchangeService_clientDeleteData_ID_Event);  
         }
-        void DataExchangeService_clientEndRequestData_ID_Event(string clientIP, string viewName, long processID)
+        static void DataExchangeService_clientEndRequestData_ID_Event(string clientIP, string viewName, long processID)
         {
         }
-        void DataExchangeService_clientBeginRequestData_ID_Event(string clientIP, string viewName, long processID)
+        static void DataExchangeService_clientBeginRequestData_ID_Event(string clientIP, string viewName, long processID)
         {
         }
 
-        void DataExchangeService_clientDeleteData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
+        static void DataExchangeService_clientDeleteData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
         {
             serviceRequestViewChange(clientIP, viewName, "self");
         }
 
-        void DataExchangeService_clientSetData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
+        static void DataExchangeService_clientSetData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
         {
         }
         public delegate void ClientGetData_ID_Delegate(string clientIP, string viewName, string dataName, long processID);
 
-        void DataExchangeService_clientGetData_ID_Event(string clientIP, string viewName, string dataName, long processID)
+        static void DataExchangeService_clientGetData_ID_Event(string clientIP, string viewName, string dataName, long processID)
         {
         }
         void DataExchangeService_clientGetDataEvent(string clientIP, string viewName, string dataName)
         {
         }
 
-        void DataExchangeService_dataExchangeErrorEvent(string clientIP, string viewName, string dataName, string errorMessage)
+        static void DataExchangeService_dataExchangeErrorEvent(string clientIP, string viewName, string dataName, string errorMessage)
         {
         }
 
@@ -125,11 +125,14 @@ namespace RALVAVAN.WCF
             //here we assume all client interface setting is the same
             if (viewDict_multiuser != null)
             {
-                foreach (string o_ip in viewDict_multiuser.Keys)
+                lock (viewDict_multiuser)
                 {
-                    if (viewDict_multiuser[o_ip] != null)
+                    foreach (string o_ip in viewDict_multiuser.Keys)
                     {
-                        return new Listing(new List<string>(viewDict_multiuser[o_ip].Keys));
+                        if (viewDict_multiuser[o_ip] != null)
+                        {
+                            return new Listing(new List<string>(viewDict_multiuser[o_ip].Keys));
+                        }
                     }
                 }
             }
@@ -137,19 +140,22 @@ namespace RALVAVAN.WCF
         }
         public Listing getDataNameList(string viewName)
         {
-            if (viewDict_multiuser.ContainsKey(DataExchangeService.defaultIPForExposedVariables))
+            lock (viewDict_multiuser)
             {
-                if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables] != null)
+                if (viewDict_multiuser.ContainsKey(DataExchangeService.defaultIPForExposedVariables))
                 {
-                    if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables].ContainsKey(viewName))
+                    if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables] != null)
                     {
-                        if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName] != null)
+                        if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables].ContainsKey(viewName))
                         {
-                            return new Listing(new List<string>(viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName].Keys));
+                            if (viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName] != null)
+                            {
+                                return new Listing(new List<string>(viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName].Keys));
+                            }
                         }
                     }
-                }
 
+                }
             }
             return null; ;
         }
@@ -159,41 +165,44 @@ namespace RALVAVAN.WCF
 
         void AddNewClientConnection(string clientIP)
         {
-            if (!DataExchangeService.ConnectingIPs.Contains(clientIP))
+            lock (viewDict_multiuser)
             {
-                DataExchangeService.ConnectingIPs.Add(clientIP);
-          
-                if (DataExchangeService.viewDict_multiuser.ContainsKey(DataExchangeService.defaultIPForExposedVariables))
+                if (!DataExchangeService.ConnectingIPs.Contains(clientIP))
                 {
+                    DataExchangeService.ConnectingIPs.Add(clientIP);
+
                     if (!DataExchangeService.viewDict_multiuser.ContainsKey(clientIP))
                     {
                         DataExchangeService.viewDict_multiuser.Add(clientIP, new Dictionary<string, Dictionary<string, DataNode>>());
                     }
 
-                    DataNode tmp = null;
-
-                    foreach (string viewName in DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables].Keys)
+                    if (DataExchangeService.viewDict_multiuser.ContainsKey(DataExchangeService.defaultIPForExposedVariables))
                     {
-                        if (!DataExchangeService.viewDict_multiuser[clientIP].ContainsKey(viewName))
-                        {
-                            DataExchangeService.viewDict_multiuser[clientIP].Add(viewName, new Dictionary<string, DataNode>());
-                        }
+                        DataNode tmp = null;
 
-                        foreach (string dataName in DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName].Keys)
+                        foreach (string viewName in DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables].Keys)
                         {
-
-                            if (!DataExchangeService.viewDict_multiuser[clientIP][viewName].ContainsKey(dataName))
+                            if (!DataExchangeService.viewDict_multiuser[clientIP].ContainsKey(viewName))
                             {
-                                tmp = DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName][dataName];
-                                if (tmp != null)
+                                DataExchangeService.viewDict_multiuser[clientIP].Add(viewName, new Dictionary<string, DataNode>());
+                            }
+
+                            foreach (string dataName in DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName].Keys)
+                            {
+
+                                if (!DataExchangeService.viewDict_multiuser[clientIP][viewName].ContainsKey(dataName))
                                 {
-                                    DataExchangeService.viewDict_multiuser[clientIP][viewName].Add(dataName, tmp.Clone());
+                                    tmp = DataExchangeService.viewDict_multiuser[DataExchangeService.defaultIPForExposedVariables][viewName][dataName];
+                                    if (tmp != null)
+                                    {
+                                        DataExchangeService.viewDict_multiuser[clientIP][viewName].Add(dataName, tmp.Clone());
+                                    }
                                 }
                             }
                         }
                     }
-                }
 
+                }
             }
         }
 
@@ -202,18 +211,22 @@ namespace RALVAVAN.WCF
         {
 
             long processID = generateDelegateID();
-            if (DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+            lock (processID_multisuer)
             {
-                DataExchangeService.processID_multisuer[clientIP] = processID;
-            }
-            else
-            {
-                DataExchangeService.processID_multisuer.Add(clientIP, processID);
+                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                {
+                    DataExchangeService.processID_multisuer[clientIP] = processID;
+                }
+                else if (clientIP != null)
+                {
+                    DataExchangeService.processID_multisuer.Add(clientIP, processID);
+                }
             }
 
             if (_disableGetData)
             {
                 dataExchangeErrorEvent(clientIP, viewName, "", "Data Request is currently disabled.");
+                return;
             }
             try
             {
@@ -241,9 +254,12 @@ namespace RALVAVAN.WCF
         public void clientEndRequestData(string clientIP, string viewName)
         {
             long processID = generateDelegateID();
-            if (DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+            lock (processID_multisuer)
             {
-                processID = DataExchangeService.processID_multisuer[clientIP];
+                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                {
+                    processID = DataExchangeService.processID_multisuer[clientIP];
+                }
             }
 
             try
@@ -266,9 +282,12 @@ namespace RALVAVAN.WCF
         public object getData(string clientIP, string viewName, string dataName)
         {
             long processID = generateDelegateID();
-            if (DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+            lock (processID_multisuer)
             {
-                processID = DataExchangeService.processID_multisuer[clientIP];
+                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                {
+                    processID = DataExchangeService.processID_multisuer[clientIP];
+                }
             }
 
             if (_disableGetData)
@@ -296,7 +315,7 @@ namespace RALVAVAN.WCF
 
                 clientGetData_ID_Event(clientIP, viewName, dataName,processID);
 
-                lock (viewDict_multiuser[clientIP])
+                lock (viewDict_multiuser)
                 {
 
                     if (viewDict_multiuser[clientIP].ContainsKey(viewName))
@@ -326,9 +345,12 @@ namespace RALVAVAN.WCF
         public void clientSetData(string clientIP, string viewName, string dataName, object dataValue)
         {
             long processID = generateDelegateID();
-            if (DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+            lock (processID_multisuer)
             {
-                processID = DataExchangeService.processID_multisuer[clientIP];
+                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                {
+                    processID = DataExchangeService.processID_multisuer[clientIP];
+                }
             }
             if (_disableSetData)
             {
@@ -391,9 +413,12 @@ namespace RALVAVAN.WCF
         public void clientDeleteData(string clientIP, string viewName, string dataName, object dataValue)
         {
             long processID = generateDelegateID();
-            if (DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+            lock (processID_multisuer)
             {
-                processID = DataExchangeService.processID_multisuer[clientIP];
+                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                {
+                    processID = DataExchangeService.processID_multisuer[clientIP];
+                }
             }
 
             if (_disableSetData)
@@ -512,16 +537,19 @@ namespace RALVAVAN.WCF
 
         public static void servicePostData(string viewName, string dataName, object dataValue)
         {
-            if (DataExchangeService.ConnectingIPs.Count > 0)
+            lock (viewDict_multiuser)
             {
-                foreach (string clientIP in DataExchangeService.ConnectingIPs)
+                if (DataExchangeService.ConnectingIPs.Count > 0)
                 {
-                    servicePostData(clientIP, viewName, dataName, dataValue);
+                    foreach (string clientIP in DataExchangeService.ConnectingIPs)
+                    {
+                        servicePostData(clientIP, viewName, dataName, dataValue);
+                    }
                 }
-            }
-            else
-            {
-                servicePostData(null, viewName, dataName, dataValue);
+                else
+                {
+                    servicePostData(null, viewName, dataName, dataValue);
+                }
             }
         }
         public static void servicePostData(string clientIP, string viewName, string dataName, object dataValue)
@@ -532,14 +560,13 @@ namespace RALVAVAN.WCF
             {
 
 
-                if (!viewDict_multiuser.ContainsKey(tempClientIP))
+                lock (viewDict_multiuser)
                 {
-                    Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
-                    viewDict_multiuser.Add(tempClientIP, tempDiction);
-                }
-
-                lock (viewDict_multiuser[tempClientIP])
-                {
+                    if (!viewDict_multiuser.ContainsKey(tempClientIP))
+                    {
+                        Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
+                        viewDict_multiuser.Add(tempClientIP, tempDiction);
+                    }
 
                     if (!viewDict_multiuser[tempClientIP].ContainsKey(viewName))
                     {
@@ -572,14 +599,13 @@ namespace RALVAVAN.WCF
             try
             {
 
-                if (!viewDict_multiuser.ContainsKey(tempClientIP))
+                lock (viewDict_multiuser)
                 {
-                    Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
-                    viewDict_multiuser.Add(tempClientIP, tempDiction);
-                }
-
-                lock (viewDict_multiuser[tempClientIP])
-                {
+                    if (!viewDict_multiuser.ContainsKey(tempClientIP))
+                    {
+                        Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
+                        viewDict_multiuser.Add(tempClientIP, tempDiction);
+                    }
 
                     if (!viewDict_multiuser[tempClientIP].ContainsKey(viewName))
                     {

@@ -98,7 +98,7 @@ namespace RALVAVAN.WCF
         public static bool EnableNetTcpPortSharingServices()
         {
             bool flag = false;
-            ServiceController serviceController = new ServiceController("NetTcpPortSharing");
+            using (ServiceController serviceController = new ServiceController("NetTcpPortSharing"))
             if (serviceController != null)
             {
                 if (serviceController.Status != ServiceControllerStatus.Running && serviceController.Status != ServiceControllerStatus.StartPending)
@@ -106,8 +106,10 @@ namespace RALVAVAN.WCF
                     try
                     {
                         ChangeStartupType("NetTcpPortSharing", "auto");
-                        StartStopPauseService("NetTcpPortSharing", "Start");
-                        serviceController.Start();
+                        if (!StartStopPauseService("NetTcpPortSharing", "Start"))
+                        {
+                            serviceController.Start();
+                        }
                         serviceController.WaitForStatus(ServiceControllerStatus.Running);
                         flag = true;
                     }
@@ -157,7 +159,7 @@ namespace RALVAVAN.WCF
             catch (Exception ex)
             {
                 returnMessage = ex.Message;
-                throw ex;
+                throw;
             }
             return returnMessage;
 
@@ -166,7 +168,14 @@ namespace RALVAVAN.WCF
         {
             if (myserviceHost != null)
             {
-                myserviceHost.Close();   
+                if (myserviceHost.State == CommunicationState.Faulted)
+                {
+                    myserviceHost.Abort();
+                }
+                else
+                {
+                    myserviceHost.Close();
+                }
             }
         }
 

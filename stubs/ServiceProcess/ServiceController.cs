@@ -10,7 +10,7 @@ namespace System.ServiceProcess
         Running = 4
     }
 
-    public class ServiceController
+    public class ServiceController : IDisposable
     {
         ServiceControllerStatus status = ServiceControllerStatus.Running;
 
@@ -37,6 +37,10 @@ namespace System.ServiceProcess
             {
                 System.Threading.Thread.Sleep(100);
             }
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Demos.Tests
     /// </summary>
     public class Service : IDisposable
     {
-        const int port = 18001;
+        public const int port = 18001;
         NetTcpService host = new NetTcpService();
         public DataExchangeServiceInterface phone;
 
