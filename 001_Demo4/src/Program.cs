@@ -9,7 +9,7 @@ namespace Demo_4
         /// The main entry point for the application.
         /// </summary>
 
-        private static System.ServiceModel.ServiceHost myserviceHost;
+        private static RALVAVAN.WCF.NetTcpService myserviceHost;
         /// <summary>
         /// Must stay on the entry method so the UI thread is a single-threaded apartment, as
         /// Windows Forms controls need.
@@ -24,6 +24,7 @@ namespace Demo_4
                 RALVAVAN.WCF.WindowsServices.EnableNetTcpPortSharingServices();
                 RALVAVAN.WCF.NetTcpService service = new RALVAVAN.WCF.NetTcpService();
                 service.Open(8001);
+                myserviceHost = service;
 
                 // The exit handler closes myserviceHost only when that field is non-null.
                 Application.ApplicationExit += new EventHandler(Application_ApplicationExit);

@@ -13,9 +13,7 @@ namespace Demo_1
         private const string dataName_selectedItem = "selected item";
         private const string rowArray_init = "Apple;Orange;Plum";
 
-        private object setDataLock = new object();
-        private object getDataLock = new object();
-        private object deleteDataLock = new object();
+        private object deviceDataLock = new object();
 
         private Dictionary<string, DeviceData> deviceDataDictionary = new Dictionary<string, DeviceData>();
 
@@ -40,7 +38,7 @@ namespace Demo_1
         void DataExchangeService_clientGetData_ID_Event(string clientIP, string viewName, string dataName, long processID)
         {
             DeviceData deviceData;
-            lock (getDataLock)
+            lock (deviceDataLock)
             {
                 deviceData = getDeviceData(clientIP);
 
@@ -64,7 +62,7 @@ namespace Demo_1
         void DataExchangeService_clientSetData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
         {
             DeviceData deviceData;
-            lock (setDataLock)
+            lock (deviceDataLock)
             {
                 deviceData = getDeviceData(clientIP);
 
@@ -114,7 +112,7 @@ namespace Demo_1
         void DataExchangeService_clientDeleteData_ID_Event(string clientIP, string viewName, string dataName, object dataValue, long processID)
         {
             DeviceData deviceData;
-            lock (deleteDataLock)
+            lock (deviceDataLock)
             {
                 deviceData = getDeviceData(clientIP);
 

@@ -8,7 +8,7 @@ namespace Demo_1
 {
     static class Program
     {
-        static ServiceHost myserviceHost;
+        static NetTcpService myserviceHost;
 
         [STAThread]
         static void Main()
@@ -22,6 +22,7 @@ namespace Demo_1
                 // Port 8001 is where devices connect. A failure here skips Application.Run and
                 // ends in the message box below.
                 myNetTcpService.Open(8001);  //Open the service if not started ...
+                myserviceHost = myNetTcpService;
 
                 // The exit handler is attached before Run so it is in place when the message loop
                 // ends.

@@ -7,7 +7,7 @@ namespace Demo_bareBone
 {
     static class Program
     {
-        static System.ServiceModel.ServiceHost myserviceHost = null;
+        static NetTcpService myserviceHost = null;
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -24,6 +24,7 @@ namespace Demo_bareBone
                 // Clients must connect on this port. Failure here skips the form and reaches the
                 // catch below.
                 nettcpserviceHost.Open(8001);
+                myserviceHost = nettcpserviceHost;
 
                 // Subscribed before Run so the handler fires when the message loop ends.
                 Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
