@@ -109,7 +109,7 @@ namespace RALVAVAN.iQuipment_PC
                         DialogResult result = window.ShowDialog();
                         if (result == DialogResult.OK)
                         { 
-                            updateUserAccountInfo(window.retrieveForm()); 
+                            updateUserAccountInfo(item, window.retrieveForm()); 
                         }
                     }
                     else if (e.ClickedItem == ToolStripMenuItem_users_revoke)
@@ -126,22 +126,28 @@ namespace RALVAVAN.iQuipment_PC
         }
 
 
-        void updateUserAccountInfo(UserApproveProcess.aUserAccount accountUpdateInfo)
+        void updateUserAccountInfo(ListViewItem item, UserApproveProcess.aUserAccount accountUpdateInfo)
         {
             if(listView_users.SelectedItems.Count > 0)
             {
-                ListViewItem item = listView_users.SelectedItems[0];
                 if(item.Tag is UserApproveProcess.aUserAccount)
                 {
                     UserApproveProcess.aUserAccount theAccount = (UserApproveProcess.aUserAccount)item.Tag;
+                    // A new name that another account already has is refused, so neither account
+                    // is lost.
+                    if (accountUpdateInfo.accountName != theAccount.accountName && UserApproveProcess.approvedUsers.ContainsKey(accountUpdateInfo.accountName))
+                    {
+                        MessageBox.Show("An account named " + accountUpdateInfo.accountName + " already exists.");
+                        return;
+                    }
                     // Removing the old key before adding lets an edit keep or change the account
                     // name without clashing with its own entry.
                     UserApproveProcess.approvedUsers.Remove(theAccount.accountName);
                     UserApproveProcess.approvedUsers.Add(accountUpdateInfo.accountName, accountUpdateInfo);
 
-                    // The replacement row is inserted before the old row is removed, so the
-                    // selected index still points at the old row when it is read.
-                    ListViewItem newItem = listView_users.Items.Insert(listView_users.SelectedIndices[0], accountUpdateInfo.accountName );
+                    // The replacement row is inserted at the edited row's place before that row is
+                    // removed.
+                    ListViewItem newItem = listView_users.Items.Insert(item.Index, accountUpdateInfo.accountName );
                     newItem.SubItems.Add(accountUpdateInfo.phoneNumber);
                     newItem.SubItems.Add(accountUpdateInfo.email);
                     newItem.SubItems.Add(accountUpdateInfo.firstName);

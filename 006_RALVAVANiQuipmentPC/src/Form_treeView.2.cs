@@ -409,6 +409,7 @@ namespace RALVAVAN.iQuipment_PC
                                 resultWith_FullPath = "";
                             }
                         }
+                        fromImageLib.Dispose();
                     }
                     else if (imagePicker.returnType == ImagePicker.ReturnType.localFile)
                     {
@@ -418,6 +419,7 @@ namespace RALVAVAN.iQuipment_PC
                             resultWith_FullPath = HttpUtility.UrlDecode(filename);
 
                     }
+                    imagePicker.Dispose();
 
                     // The old value is removed before the result is checked, so cancelling, a
                     // failed library lookup or an empty file answer leaves the icon node with no
@@ -672,7 +674,7 @@ namespace RALVAVAN.iQuipment_PC
                 }
                 else
                 {
-                    addedNode = toolBarNode;  // dummy. do nothing
+                    addedNode = tabBarNode;
                 }
             }
             else if (nodeTag == global.toolbarTag)

@@ -497,7 +497,7 @@ namespace RALVAVAN.iQuipment_PC
             // first root still has exactly one child, as when freshly created.
             if (xmlTreeViewSaved.Nodes.Count == 0)
             {
-                if ((xmlTreeView.Nodes[0] == null) && (xmlTreeView.Nodes.Count == 0))
+                if ((xmlTreeView.Nodes.Count == 0) || (xmlTreeView.Nodes[0].Nodes.Count == 0))
                 { t = false; }
                 else
                 {
@@ -751,7 +751,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             if (location.X > (xmlTreeView.Size.Width / 2 - 10))
             {
-                location.X = location.X - panel_View.Size.Width;
+                location.X = location.X - panel_dataName.Size.Width;
             }
             else
             {
@@ -795,7 +795,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             if (location.X > (xmlTreeView.Size.Width / 2 - 10))
             {
-                location.X = location.X - panel_Select_keyboardType.Size.Width;
+                location.X = location.X - panel_model.Size.Width;
             }
             else
             {
@@ -803,7 +803,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             if (location.Y > (xmlTreeView.Size.Height / 2))
             {
-                location.Y = location.Y - (10 + panel_Select_keyboardType.Size.Height);
+                location.Y = location.Y - (10 + panel_model.Size.Height);
             }
             else
             {
@@ -847,7 +847,7 @@ namespace RALVAVAN.iQuipment_PC
             comboBox_fontSize.Items.Add(global.fontXXXLargeSize);
             // default to be normal font size
             comboBox_fontSize.SelectedIndex = 2;
-            comboBox_View.SelectedText = global.fontNormalSize;
+            comboBox_fontSize.SelectedText = global.fontNormalSize;
 
             // if it has alread selected a font size, then show this as selected
             TreeNode thisNode = xmlTreeView.SelectedNode;
@@ -957,11 +957,14 @@ namespace RALVAVAN.iQuipment_PC
                 TreeNode newNode = xmlTreeView.SelectedNode.Nodes.Add(x);
                 panel_userEntry.Hide();
                 newNode.Tag = global.removable;
-                // The port is stored both in the saved settings and in SelfHost, so later
+                // A data port is stored both in the saved settings and in SelfHost, so later
                 // data-service calls use it without a restart.
-                appSettings.theDataPort = x;
-                appSettings.saveSettings();
-                SelfHost.dataService_PortNumber = x;
+                if ((string)maskedTextBox_EnterPort.Tag == global.dataPortTag)
+                {
+                    appSettings.theDataPort = x;
+                    appSettings.saveSettings();
+                    SelfHost.dataService_PortNumber = x;
+                }
                 xmlTreeView.SelectedNode.ExpandAll();
                 // After the data port is set, the view list is offered straight away. Any failure
                 // in that follow-up is swallowed so the port stays stored.
@@ -1023,11 +1026,12 @@ namespace RALVAVAN.iQuipment_PC
                         resultArray.Add(item);
                     }
                 }
-                // The client is closed only on the success path; an exception skips this line.
+                // The client is closed on the success path and aborted when the call fails.
                 if (dataClient != null) { dataClient.Close(); }
             }
             catch
             {
+                if (dataClient != null) { dataClient.Abort(); }
                 MessageBox.Show("Encountered an issue trying to connect the service at " + endpoint +
                     ". Make sure the data port is correct, the data services have been launched, and" +
                     " the port is not blocked by the firewall.");
@@ -1072,8 +1076,8 @@ namespace RALVAVAN.iQuipment_PC
                     source = findSubNode(panelViewController2, global.sourceViewTag);
                 }
                 // Data names are requested only for the source view recorded in the tree. Without
-                // a source view node, the result is an empty list.
-                if ((source != null) && (source.Text.Length > 0))
+                // a source view value, the result is an empty list.
+                if ((source != null) && (source.Nodes.Count > 0))
                 {
                     RALVAVAN.ServiceReference1.Listing nameList =
                         dataClient.getDataNameList(source.Nodes[0].Text);

@@ -420,7 +420,7 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private void addGroupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            panel_Config_GroupName_Add.Location = new Point(splitContainer1.SplitterDistance / 2 - panel_Config_PortNumber_Add.Size.Width / 2, this.menuStrip1.Size.Height + 10);
+            panel_Config_GroupName_Add.Location = new Point(splitContainer1.SplitterDistance / 2 - panel_Config_GroupName_Add.Size.Width / 2, this.menuStrip1.Size.Height + 10);
             hideAllBoxes();
             panel_Config_GroupName_Add.Show();
 
@@ -518,9 +518,12 @@ namespace RALVAVAN.iQuipment_PC
             }
             comboBox_Config_GroupName_Remove.Text = "";
             panel_Config_GroupName_Remove.Hide();
-            // The host for the group's base address is closed whether or not the name was found in
-            // the list.
-            cloaseAHostService(appSettings.getBaseAddress(temp, false));
+            // The host for a named group's base address is closed whether or not the name was
+            // found in the list. No name leaves every host open.
+            if (temp.Length > 0)
+            {
+                cloaseAHostService(appSettings.getBaseAddress(temp, false));
+            }
         }
 
         /// <summary>
@@ -648,13 +651,14 @@ namespace RALVAVAN.iQuipment_PC
 
                 appSettings.saveSettings();
 
-                foreach (WebServiceHost host in appSettings.hostList)
+                foreach (WebServiceHost host in appSettings.hostList.ToArray())
                 {
                     // Matching ignores case and looks only at hosts that have exactly one base
-                    // address. Closed hosts stay in hostList.
+                    // address. A closed host leaves hostList, so its address can be hosted again.
                     if (host.BaseAddresses.Count == 1 && host.BaseAddresses[0].ToString().ToLower() == target.ToLower())
                     {
                         host.Close();
+                        appSettings.hostList.Remove(host);
                     }
                 }
             }
@@ -992,11 +996,16 @@ namespace RALVAVAN.iQuipment_PC
             }
             else
             {
-                // Turning HTTP back on is saved at once. The port panel then opens so a port can
-                // be entered.
+                // Turning HTTP back on is saved once the restart is agreed to. The port panel then
+                // opens so a port can be entered; its OK restarts.
+                DialogResult dialogResult = MessageBox.Show("Changing HTTP port configuration requires restart this application. Do you want to proceed?", "HTTP Port Changed", MessageBoxButtons.YesNo);
+                if (dialogResult == DialogResult.No)
+                {
+                    disableHTTPnoneSecureToolStripMenuItem.Checked = !disableHTTPnoneSecureToolStripMenuItem.Checked;
+                    return;
+                }
                 appSettings.disable_UnsecureHttp = disableHTTPnoneSecureToolStripMenuItem.Checked;
                 appSettings.saveSettings();
-                DialogResult dialogResult = MessageBox.Show("Changing HTTP port configuration requires restart this application. Do you want to proceed?", "HTTP Port Changed", MessageBoxButtons.YesNo);
                 MessageBox.Show("Enter a none-secure HTTP port.");
                 editServerPortToolStripMenuItem_Click(sender, e);
             }

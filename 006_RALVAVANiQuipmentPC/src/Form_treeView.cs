@@ -548,13 +548,12 @@ namespace RALVAVAN.iQuipment_PC
                     this.editServerPortToolStripMenuItem_Click(this, null);
                 }
 
-                // Each base name gets one host per enabled scheme. addHttpHost skips URLs that are
-                // already hosted.
+                // Each base name gets one host per enabled scheme. addAHostServices skips URLs that
+                // are already hosted, and so lists each in the menu once.
                 foreach (string baseName in appSettings.baseNameList)
                 {
                     itemString = appSettings.getBaseAddress(baseName, false);
-                    addHttpHost(itemString);
-                    this.servicesToolStripMenuItem.DropDownItems.Add(itemString);
+                    addAHostServices(itemString);
                 }
             }
 
@@ -569,8 +568,7 @@ namespace RALVAVAN.iQuipment_PC
                 foreach (string baseName in appSettings.baseNameList)
                 {
                     itemString = appSettings.getBaseAddress(baseName,true);
-                    addHttpHost(itemString);
-                    this.servicesToolStripMenuItem.DropDownItems.Add(itemString);
+                    addAHostServices(itemString);
                 }
             }
 
@@ -615,6 +613,7 @@ namespace RALVAVAN.iQuipment_PC
                 if (host.BaseAddresses[0].AbsoluteUri == hostUri)
                 {
                     host.Close();
+                    appSettings.hostList.Remove(host);
                     break;
                 }
             }
@@ -635,13 +634,13 @@ namespace RALVAVAN.iQuipment_PC
             // the new URL is hosted.
             if (!String.IsNullOrEmpty(groupName) && !appSettings.baseNameList.Contains(groupName.Trim().ToLower()))
             {
-                appSettings.baseNameList.Add(groupName.ToLower());
+                appSettings.baseNameList.Add(groupName.Trim().ToLower());
                 appSettings.saveSettings();
-                string itemString = appSettings.getBaseAddress(groupName.ToLower(), false);
+                string itemString = appSettings.getBaseAddress(groupName.Trim().ToLower(), false);
                 if (!isUrlHosted(itemString))
                 {
                     addAHostServices(itemString);
-                    this.baseToolStripMenuItem.DropDownItems.Add(groupName.ToLower());
+                    this.baseToolStripMenuItem.DropDownItems.Add(groupName.Trim().ToLower());
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.ServiceModel.Channels;
@@ -33,7 +34,7 @@ namespace RALVAVAN
         private string dataValueTag = "dataValue";
         private string dataTypeTag = "dataType";
         private string nexViewTag = "view.Next";
-        Dictionary<String, aMembershipRequest> _memberShipRequestList = new Dictionary<String,aMembershipRequest>();
+        ConcurrentDictionary<String, aMembershipRequest> _memberShipRequestList = new ConcurrentDictionary<String,aMembershipRequest>();
 
         List<String> AllowedDevices = new List<String>();
         List<String> AllowedAccountNames = new List<String>();
@@ -112,9 +113,12 @@ namespace RALVAVAN
 
             if (appSettings.requiredLogin)
             {
-                if (ApproveIP.Contains(clientIP))
+                lock (ApproveIP)
                 {
-                    result = true;
+                    if (ApproveIP.Contains(clientIP))
+                    {
+                        result = true;
+                    }
                 }
             }
             else {
@@ -126,7 +130,7 @@ namespace RALVAVAN
                 if (!_lockContrl.ContainsKey(clientIP))
                 {
                     object lockObject = new Object();
-                    _lockContrl.Add(clientIP, lockObject);
+                    _lockContrl.TryAdd(clientIP, lockObject);
                 }
 
                 return true;
@@ -146,7 +150,7 @@ namespace RALVAVAN
 
                 if (!lockObjectList.ContainsKey(clientIP))
                 {
-                    lockObjectList.Add(clientIP, new Object());
+                    lockObjectList.TryAdd(clientIP, new Object());
                 }
                 lock (lockObjectList[clientIP])
                 {
@@ -176,7 +180,7 @@ namespace RALVAVAN
             String clientIP = getClientIP();
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
             lock (lockObjectList[clientIP])
             {
@@ -210,7 +214,7 @@ namespace RALVAVAN
             String clientIP = getClientIP();
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
             lock (lockObjectList[clientIP])
             {
@@ -289,7 +293,7 @@ namespace RALVAVAN
             String clientIP = getClientIP();
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
             lock (lockObjectList[clientIP])
             {
@@ -297,10 +301,13 @@ namespace RALVAVAN
                 {
                     if (!String.IsNullOrEmpty(clientIP))
                     {
-                        if (ApproveIP.Contains(clientIP))
+                        lock (ApproveIP)
                         {
-                            ApproveIP.Remove(clientIP);
-                            return true;
+                            if (ApproveIP.Contains(clientIP))
+                            {
+                                ApproveIP.Remove(clientIP);
+                                return true;
+                            }
                         }
                     }
                 }
@@ -318,7 +325,7 @@ namespace RALVAVAN
             String clientIP = getClientIP();
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
             lock (lockObjectList[clientIP])
             {
@@ -351,7 +358,7 @@ namespace RALVAVAN
             String clientIP = getClientIP();
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
             lock (lockObjectList[clientIP])
             {
@@ -360,12 +367,12 @@ namespace RALVAVAN
                     String page = pageName;
                     if (!isAuthorized(clientIP) && pageName.ToLower() != (global.registrationViewName + ".xml").ToLower())
                     {
-                        requestPageBeforeLogin = pageName;
+                        requestPageBeforeLogin[clientIP] = pageName;
                         return getLoginPage(appSettings.passwordType);
                     }
                     else
                     {
-                        requestPageBeforeLogin = "";
+                        requestPageBeforeLogin[clientIP] = "";
                     }
                     if (!String.IsNullOrEmpty(page))
                     {
@@ -420,7 +427,7 @@ namespace RALVAVAN
             }
             if (!lockObjectList.ContainsKey(clientIP))
             {
-                lockObjectList.Add(clientIP, new Object());
+                lockObjectList.TryAdd(clientIP, new Object());
             }
 
 
@@ -438,7 +445,7 @@ namespace RALVAVAN
                 else
                 {
                     memberShip = new aMembershipRequest();
-                    _memberShipRequestList.Add(clientIP, memberShip);
+                    _memberShipRequestList.TryAdd(clientIP, memberShip);
                 }
 
                 MemoryStream _MemoryStream = new MemoryStream();
@@ -492,6 +499,7 @@ namespace RALVAVAN
                 foreach (XmlElement dataRequestNode in requestList)
                 {
                     if (dataExchangeRequestSucessful == false) { break; }
+                    myResult = null;
                     if (dataRequestNode.GetElementsByTagName(dataNameTag) != null && dataRequestNode.GetElementsByTagName(dataNameTag)[0] != null)
                     {
                         String dataName = dataRequestNode.GetElementsByTagName(dataNameTag)[0].InnerText;
@@ -505,10 +513,10 @@ namespace RALVAVAN
                                     _TextXmlWriter.WriteStartElement(dataTag);
                                     if (mode.ToLower() == "set")
                                     {
-                                        if (dataRequestNode.GetElementsByTagName(dataTypeTag) == null || dataRequestNode.GetElementsByTagName(dataTypeTag)[0] == null) { continue; }
+                                        if (dataRequestNode.GetElementsByTagName(dataTypeTag) == null || dataRequestNode.GetElementsByTagName(dataTypeTag)[0] == null) { _TextXmlWriter.WriteEndElement(); continue; }
                                         String dataType = dataRequestNode.GetElementsByTagName(dataTypeTag)[0].InnerText;
 
-                                        if (dataRequestNode.GetElementsByTagName(dataValueTag) == null) { continue; }
+                                        if (dataRequestNode.GetElementsByTagName(dataValueTag) == null) { _TextXmlWriter.WriteEndElement(); continue; }
                                         String dataValue = dataRequestNode.GetElementsByTagName(dataValueTag)[0].InnerText;
                                         if (dataValue != null)
                                         {
@@ -553,14 +561,17 @@ namespace RALVAVAN
 
                                                     if (UserApproveProcess.isAuthorized(memberShip.deviceID, memberShip.account.accountName))
                                                     {
-                                                        if (!ApproveIP.Contains(clientIP))
+                                                        lock (ApproveIP)
                                                         {
-                                                            ApproveIP.Add(clientIP);
+                                                            if (!ApproveIP.Contains(clientIP))
+                                                            {
+                                                                ApproveIP.Add(clientIP);
+                                                            }
                                                         }
                                                         _TextXmlWriter.WriteElementString(messageTag, "Login successfully. Please continue.");
 
                                                         // redirect to the page previously requested.
-                                                        requestPage = requestPageBeforeLogin;
+                                                        requestPageBeforeLogin.TryGetValue(clientIP, out requestPage);
                                                     }
                                                     else if (!String.IsNullOrEmpty(memberShip.account.accountName))
                                                     {
@@ -724,7 +735,7 @@ namespace RALVAVAN
 
                                                 // after server is notified viewTrigger is submited, to avoid memberShip/regisrationRequest contaminate next time.
                                                 // we need to cleanup memberShip from dictionary because the memberShip from the same ip it is not correct for next time.
-                                                _memberShipRequestList.Remove(clientIP);
+                                                _memberShipRequestList.TryRemove(clientIP, out _);
                                             }
                                             else
                                             {
@@ -747,10 +758,10 @@ namespace RALVAVAN
                                     }
                                     if (mode.ToLower() == "delete")
                                     {
-                                        if (dataRequestNode.GetElementsByTagName(dataTypeTag) == null || dataRequestNode.GetElementsByTagName(dataTypeTag)[0] == null) { continue; }
+                                        if (dataRequestNode.GetElementsByTagName(dataTypeTag) == null || dataRequestNode.GetElementsByTagName(dataTypeTag)[0] == null) { _TextXmlWriter.WriteEndElement(); continue; }
                                         String dataType = dataRequestNode.GetElementsByTagName(dataTypeTag)[0].InnerText;
 
-                                        if (dataRequestNode.GetElementsByTagName(dataValueTag) == null) { continue; }
+                                        if (dataRequestNode.GetElementsByTagName(dataValueTag) == null) { _TextXmlWriter.WriteEndElement(); continue; }
                                         String dataValue = dataRequestNode.GetElementsByTagName(dataValueTag)[0].InnerText;
                                         if (!String.IsNullOrEmpty(dataValue))
                                         {
@@ -876,7 +887,7 @@ namespace RALVAVAN
 
         private string getDataType(object o)
         {
-            if (o is int || o is short || (o is System.Int64))
+            if (o is int || o is short)
                 return "int";
             else if (o is float)
                 return "float";
@@ -900,7 +911,7 @@ namespace RALVAVAN
             switch (dataTypeString.ToLower())
             {
                 case "int":
-                    return (Int32)(float.Parse(dataValueString)); // int is 32 bits in C#. Int64 is 64-bit long in C#
+                    return (Int32)(double.Parse(dataValueString)); // int is 32 bits in C#. Int64 is 64-bit long in C#
                 case "long":
                     return (Int64)(double.Parse(dataValueString));
                 case "float":
@@ -928,7 +939,7 @@ namespace RALVAVAN
             }
         }
 
-        private static Dictionary<string, Object> _lockContrl = new Dictionary<string, object>();
+        private static ConcurrentDictionary<string, Object> _lockContrl = new ConcurrentDictionary<string, object>();
         private static string defaultPortNumber = "8001";
         private static string _dataService_PortNumber = defaultPortNumber;
         public static List<String> ApproveIP = new List<string>();
@@ -946,8 +957,8 @@ namespace RALVAVAN
             return _hostdataExchangeClient;
         }
 
-        private string requestPageBeforeLogin;
-        private static Dictionary<String, Object> lockObjectList = new Dictionary<String, Object>();
+        private ConcurrentDictionary<String, String> requestPageBeforeLogin = new ConcurrentDictionary<String, String>();
+        private static ConcurrentDictionary<String, Object> lockObjectList = new ConcurrentDictionary<String, Object>();
         private string getClientIP()
         {
             OperationContext context = OperationContext.Current;

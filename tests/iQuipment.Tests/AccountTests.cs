@@ -83,6 +83,57 @@ namespace iQuipment.Tests
         }
 
         /// <summary>
+        /// Security > Manage Accounts, Users tab: Edit on two rows changes only the row whose
+        /// dialog is confirmed, and a new name that another account has is refused.
+        /// </summary>
+        [Fact]
+        public void accountsWindowEditsTheConfirmedAccountOnly()
+        {
+            UserApproveProcess.approvedUsers["ann"] = new UserApproveProcess.aUserAccount { accountName = "ann" };
+            UserApproveProcess.approvedUsers["bob"] = new UserApproveProcess.aUserAccount { accountName = "bob" };
+            Window<UserManagement> window = new Window<UserManagement>(() => new UserManagement());
+            ListView users = (ListView)window.field("listView_users");
+            System.IAsyncResult edit(params string[] rows)
+            {
+                window.form.Invoke(new MethodInvoker(() =>
+                {
+                    ((TabControl)window.field("tabControl1")).SelectedTab = (TabPage)window.field("tabPage_users");
+                    foreach (ListViewItem item in users.Items)
+                    {
+                        item.Selected = System.Array.IndexOf(rows, item.Text) >= 0;
+                    }
+                }));
+                ToolStripItem editItem = (ToolStripItem)window.field("ToolStripMenuItem_users_Edit");
+                return window.form.BeginInvoke(new MethodInvoker(() => window.call("contextMenuStrip_users_ItemClicked", null, new ToolStripItemClickedEventArgs(editItem))));
+            }
+            void answer(string box, string text, string button)
+            {
+                Form dialog = window.dialog(button);
+                if (box != null)
+                {
+                    TextBox entry = (TextBox)typeof(Form_EditUserInfo).GetField(box, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                    window.form.Invoke(new MethodInvoker(() => entry.Text = text));
+                }
+                window.press(button);
+            }
+
+            System.IAsyncResult editing = edit("ann", "bob");
+            answer(null, null, "Cancel");
+            answer("textBox_email", "bob@example.com", "OK");
+            window.form.EndInvoke(editing);
+            Assert.Equal("", UserApproveProcess.approvedUsers["ann"].email);
+            Assert.Equal("bob@example.com", UserApproveProcess.approvedUsers["bob"].email);
+
+            editing = edit("bob");
+            answer("textBox_accountName", "ann", "OK");
+            window.press("OK");
+            window.form.EndInvoke(editing);
+            Assert.Equal(2, UserApproveProcess.approvedUsers.Count);
+            Assert.Equal("bob@example.com", UserApproveProcess.approvedUsers["bob"].email);
+            window.Dispose();
+        }
+
+        /// <summary>
         /// Security > Manage Accounts: requests listed with their colour, a new one appearing
         /// while the window is open, one accepted, and all of it saved when the window closes.
         /// </summary>

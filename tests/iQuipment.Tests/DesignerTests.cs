@@ -108,7 +108,7 @@ namespace iQuipment.Tests
             // "remove" on a nested row, answered Yes, takes the row and its subtree; the next
             // entry writes the view without it.
             IAsyncResult removing = window.form.BeginInvoke(new MethodInvoker(() => menu(section.Nodes[2], global.remove)));
-            answerYes();
+            window.press("Yes");
             window.form.EndInvoke(removing);
             Assert.Equal(new[] { "title", "row" }, texts(section));
             window.form.Invoke(new MethodInvoker(() => tree.SelectedNode = view.Nodes[0]));
@@ -116,33 +116,15 @@ namespace iQuipment.Tests
             window.call("button_OK_Click", null, null);
             int rows(string text) => text.Split(new[] { "<row>" }, StringSplitOptions.None).Length - 1;
             Assert.Equal(rows(xml) - 1, rows(File.ReadAllText("pump.xml")));
-        }
 
-        /// <summary>
-        /// Presses Yes on the message box the window's thread is showing.
-        /// </summary>
-        void answerYes()
-        {
-            // The open forms are read on the window's thread, which adds the message box to them.
-            Button yes = null;
-            for (int tries = 0; tries < 100 && yes == null; tries++)
-            {
-                System.Threading.Thread.Sleep(100);
-                window.form.Invoke(new MethodInvoker(() =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        foreach (Control control in open.Controls)
-                        {
-                            if (open != window.form && control is Button && control.Text.Replace("&", "") == "Yes")
-                            {
-                                yes = (Button)control;
-                            }
-                        }
-                    }
-                }));
-            }
-            window.form.Invoke(new MethodInvoker(yes.PerformClick));
+            // A server port entered in the shared port box stays the view's value and is not
+            // taken for the data port.
+            TreeNode serverPort = (TreeNode)window.form.Invoke(new Func<TreeNode>(() => view.Nodes.Add(global.serverPortTag)));
+            window.call("xmlTreeView_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(serverPort, MouseButtons.Right, 1, 10, 10));
+            window.call("button_PortNumber_Connect_Click", null, null);
+            Assert.Equal(MainWindow.serverPort.ToString(), serverPort.Nodes[0].Text);
+            Assert.Equal(Programs.dataPort.ToString(), appSettings.theDataPort);
+            Assert.Equal(Programs.dataPort.ToString(), SelfHost.dataService_PortNumber);
         }
 
         static string[] texts(TreeNode node)
@@ -169,8 +151,57 @@ namespace iQuipment.Tests
             groupName.Invoke(new MethodInvoker(() => groupName.Text = "Shop"));
             window.call("button_OK_Config_GroupName_Add_Click", null, null);
             Assert.Contains("shop", appSettings.baseNameList);
-            string page = new WebClient().DownloadString("http://127.0.0.1:" + MainWindow.serverPort + "/shop/hello/");
-            Assert.Contains("Hello", page);
+            string shop = "http://127.0.0.1:" + MainWindow.serverPort + "/shop/hello/";
+            Assert.Contains("Hello", new WebClient().DownloadString(shop));
+
+            // Services > Groups > Remove, answered Yes: with no group picked every host stays,
+            // among them the one at the server's own address that the HTTP test opens.
+            ComboBox names = (ComboBox)window.field("comboBox_Config_GroupName_Remove");
+            void removeGroup(string name)
+            {
+                window.call("removeGroupsToolStripMenuItem_Click", null, null);
+                names.Invoke(new MethodInvoker(() => names.SelectedItem = name));
+                IAsyncResult removing = window.form.BeginInvoke(new MethodInvoker(() => window.call("button_OK_Config_GroupName_Remove_Click", null, null)));
+                window.press("Yes");
+                window.form.EndInvoke(removing);
+            }
+            string root = appSettings.getBaseAddress("", false);
+            window.call("addHttpHost", root);
+            removeGroup(null);
+            Assert.Contains("Hello", new WebClient().DownloadString(root + "hello/"));
+            Assert.Contains("Hello", new WebClient().DownloadString(shop));
+
+            // A removed group is no longer served, and is hosted again when it is added again.
+            removeGroup("shop");
+            Assert.DoesNotContain("shop", appSettings.baseNameList);
+            Assert.Throws<WebException>(() => new WebClient().DownloadString(shop));
+            window.call("button_OK_Config_GroupName_Add_Click", null, null);
+            Assert.Contains("Hello", new WebClient().DownloadString(shop));
+        }
+
+        /// <summary>
+        /// Security > Disable HTTP, unchecked again and answered No at the restart question,
+        /// leaves HTTP off.
+        /// </summary>
+        [Fact]
+        public void reEnablingHttpCanBeCancelled()
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)window.field("disableHTTPnoneSecureToolStripMenuItem");
+            appSettings.disable_UnsecureHttp = true;
+            window.form.Invoke(new MethodInvoker(() => item.Checked = true));
+            try
+            {
+                IAsyncResult asking = window.form.BeginInvoke(new MethodInvoker(() => window.call("disableHTTPnoneSecureToolStripMenuItem_Click", null, EventArgs.Empty)));
+                window.press("No");
+                Assert.True(appSettings.disable_UnsecureHttp);
+                window.form.EndInvoke(asking);
+                Assert.True(item.Checked);
+            }
+            finally
+            {
+                appSettings.disable_UnsecureHttp = false;
+                window.form.Invoke(new MethodInvoker(() => item.Checked = false));
+            }
         }
 
         [Fact]

@@ -46,6 +46,8 @@ namespace iQuipment.Tests
 
             appSettings.requiredLogin = true;
             Assert.Contains("<title>Login</title>", Programs.read(programs.phone.GetXmlPage("pump.xml")));
+            // Another device asking for another page does not change where this one is sent.
+            Assert.Contains("GetXmlPageResult", Programs.callFrom("127.0.0.2", "GetXmlPage", "<pageName>tank.xml</pageName>"));
 
             Assert.Contains("Login failed. Please register.", programs.request("Login", "set", "login", "ann;phone-1;555"));
             UserApproveProcess.approvedUsers["ann"] = new UserApproveProcess.aUserAccount { accountName = "ann" };
@@ -85,6 +87,12 @@ namespace iQuipment.Tests
 
             Assert.Contains("<dataValue>7</dataValue>", programs.request("tank", "set", "level", "7"));
             Assert.Equal("7", DataExchangeService.serviceGetData("127.0.0.1", "tank", "level"));
+
+            // A phone's number is taken as the type of the program's value, whole.
+            DataExchangeService.servicePostData("tank", "litres", 3000000000L);
+            Assert.Contains("<dataValue>4000000001</dataValue><dataType>long</dataType>", programs.request("tank", "set", "litres", "4000000001"));
+            DataExchangeService.servicePostData("tank", "count", 1);
+            Assert.Contains("<dataValue>16777217</dataValue><dataType>int</dataType>", programs.request("tank", "set", "count", "16777217"));
 
             DataExchangeService.serviceRequestAlertMessage("127.0.0.1", "tank", "Alarm", "too high");
             string answer = programs.request("tank", "delete", "level", "7");

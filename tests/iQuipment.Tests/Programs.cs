@@ -1,8 +1,11 @@
 extern alias wcf;
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
+using System.Text;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
@@ -56,6 +59,24 @@ namespace iQuipment.Tests
         {
             string doc = "<view><data mode=\"" + mode + "\"><dataName>" + dataName + "</dataName><dataValue>" + dataValue + "</dataValue><dataType>string</dataType></data></view>";
             return phone.sendDataRequestToServices(viewName, HttpUtility.UrlEncode(doc));
+        }
+
+        /// <summary>
+        /// One call as another device makes it, from a loopback address of its own: the SOAP
+        /// request that the phone client sends, written on a socket bound to that address.
+        /// </summary>
+        public static string callFrom(string address, string operation, string parameters)
+        {
+            byte[] body = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><" + operation + " xmlns=\"http://tempuri.org/\">" + parameters + "</" + operation + "></s:Body></s:Envelope>");
+            using (TcpClient client = new TcpClient(new IPEndPoint(IPAddress.Parse(address), 0)))
+            {
+                client.Connect(IPAddress.Loopback, phonePort);
+                NetworkStream stream = client.GetStream();
+                byte[] head = Encoding.ASCII.GetBytes("POST /iphone/ HTTP/1.1\r\nHost: 127.0.0.1:" + phonePort + "\r\nContent-Type: text/xml; charset=utf-8\r\nSOAPAction: \"http://tempuri.org/iSelfHostServices/" + operation + "\"\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                stream.Write(head, 0, head.Length);
+                stream.Write(body, 0, body.Length);
+                return read(stream);
+            }
         }
 
         public static string read(Stream stream)
@@ -119,6 +140,51 @@ namespace iQuipment.Tests
         {
             MethodInfo m = typeof(T).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             return form.Invoke(new Func<object>(() => m.Invoke(form, arguments)));
+        }
+
+        /// <summary>
+        /// The dialog or message box that the window's thread shows with a button of this text.
+        /// The open forms are read on that thread, which adds the dialog to them.
+        /// </summary>
+        public Form dialog(string button)
+        {
+            Form shown = null;
+            for (int tries = 0; tries < 100 && shown == null; tries++)
+            {
+                Thread.Sleep(100);
+                form.Invoke(new MethodInvoker(() =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form && open.Visible && find(open, button) != null)
+                        {
+                            shown = open;
+                        }
+                    }
+                }));
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// Presses that button.
+        /// </summary>
+        public void press(string button)
+        {
+            Form shown = dialog(button);
+            form.Invoke(new MethodInvoker(find(shown, button).PerformClick));
+        }
+
+        static Button find(Form open, string text)
+        {
+            foreach (Control control in open.Controls)
+            {
+                if (control is Button && control.Text.Replace("&", "") == text)
+                {
+                    return (Button)control;
+                }
+            }
+            return null;
         }
 
         public void Dispose()
