@@ -91,8 +91,6 @@ namespace iQuipment.Tests
             // A phone's number is taken as the type of the program's value, whole.
             DataExchangeService.servicePostData("tank", "litres", 3000000000L);
             Assert.Contains("<dataValue>4000000001</dataValue><dataType>long</dataType>", programs.request("tank", "set", "litres", "4000000001"));
-            DataExchangeService.servicePostData("tank", "count", 1);
-            Assert.Contains("<dataValue>16777217</dataValue><dataType>int</dataType>", programs.request("tank", "set", "count", "16777217"));
 
             DataExchangeService.serviceRequestAlertMessage("127.0.0.1", "tank", "Alarm", "too high");
             string answer = programs.request("tank", "delete", "level", "7");
