@@ -1,7 +1,7 @@
 // Stand-in for the Windows service control manager, which this machine lacks: Mono's
 // ServiceController throws NotImplementedException off Windows. Mono's net.tcp needs no
 // port-sharing service, so a service is reported as running. Only the members that
-// 002_RALVAVANWCF/src/Library.cs calls are here.
+// RALVAVAN.WCF/Library.cs calls are here.
 namespace System.ServiceProcess
 {
     public enum ServiceControllerStatus
