@@ -79,7 +79,7 @@ namespace RALVAVAN.WCF
         public static event ClientSetData_ID_Delegate clientSetData_ID_Event;
         public static event ClientDeleteData_ID_Delegate clientDeleteData_ID_Event;
 
-        protected static Dictionary<string, long> processID_multisuer = new Dictionary<string, long>();
+        protected static Dictionary<string, long> processID_multiuser = new Dictionary<string, long>();
       
         public static event DataExchangeErrorDelegate dataExchangeErrorEvent;
 
@@ -157,7 +157,7 @@ namespace RALVAVAN.WCF
 
                 }
             }
-            return null; ;
+            return null;
         }
         void DataExchangeService_clientSetDataEvent(string clientIP, string viewName, string dataName, object dataValue)
         {
@@ -211,15 +211,15 @@ namespace RALVAVAN.WCF
         {
 
             long processID = generateDelegateID();
-            lock (processID_multisuer)
+            lock (processID_multiuser)
             {
-                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                if (clientIP != null && DataExchangeService.processID_multiuser.ContainsKey(clientIP))
                 {
-                    DataExchangeService.processID_multisuer[clientIP] = processID;
+                    DataExchangeService.processID_multiuser[clientIP] = processID;
                 }
                 else if (clientIP != null)
                 {
-                    DataExchangeService.processID_multisuer.Add(clientIP, processID);
+                    DataExchangeService.processID_multiuser.Add(clientIP, processID);
                 }
             }
 
@@ -254,11 +254,11 @@ namespace RALVAVAN.WCF
         public void clientEndRequestData(string clientIP, string viewName)
         {
             long processID = generateDelegateID();
-            lock (processID_multisuer)
+            lock (processID_multiuser)
             {
-                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                if (clientIP != null && DataExchangeService.processID_multiuser.ContainsKey(clientIP))
                 {
-                    processID = DataExchangeService.processID_multisuer[clientIP];
+                    processID = DataExchangeService.processID_multiuser[clientIP];
                 }
             }
 
@@ -282,11 +282,11 @@ namespace RALVAVAN.WCF
         public object getData(string clientIP, string viewName, string dataName)
         {
             long processID = generateDelegateID();
-            lock (processID_multisuer)
+            lock (processID_multiuser)
             {
-                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                if (clientIP != null && DataExchangeService.processID_multiuser.ContainsKey(clientIP))
                 {
-                    processID = DataExchangeService.processID_multisuer[clientIP];
+                    processID = DataExchangeService.processID_multiuser[clientIP];
                 }
             }
 
@@ -345,11 +345,11 @@ namespace RALVAVAN.WCF
         public void clientSetData(string clientIP, string viewName, string dataName, object dataValue)
         {
             long processID = generateDelegateID();
-            lock (processID_multisuer)
+            lock (processID_multiuser)
             {
-                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                if (clientIP != null && DataExchangeService.processID_multiuser.ContainsKey(clientIP))
                 {
-                    processID = DataExchangeService.processID_multisuer[clientIP];
+                    processID = DataExchangeService.processID_multiuser[clientIP];
                 }
             }
             if (_disableSetData)
@@ -413,11 +413,11 @@ namespace RALVAVAN.WCF
         public void clientDeleteData(string clientIP, string viewName, string dataName, object dataValue)
         {
             long processID = generateDelegateID();
-            lock (processID_multisuer)
+            lock (processID_multiuser)
             {
-                if (clientIP != null && DataExchangeService.processID_multisuer.ContainsKey(clientIP))
+                if (clientIP != null && DataExchangeService.processID_multiuser.ContainsKey(clientIP))
                 {
-                    processID = DataExchangeService.processID_multisuer[clientIP];
+                    processID = DataExchangeService.processID_multiuser[clientIP];
                 }
             }
 
@@ -474,11 +474,11 @@ namespace RALVAVAN.WCF
 
         public string clientCheckViewChange(string clientIP, string viewName)
         {
-            string r = (string)getData(clientIP, viewName, dataName_nextViewName);
+            string nextViewName = (string)getData(clientIP, viewName, dataName_nextViewName);
 
-            if (!string.IsNullOrEmpty(r))
+            if (!string.IsNullOrEmpty(nextViewName))
             {
-                switch (r.ToLower())
+                switch (nextViewName.ToLower())
                 {
                     case "self":
                     case "refresh":
@@ -490,7 +490,7 @@ namespace RALVAVAN.WCF
                     default:
 
                         string currentViewFileName = viewName;
-                        r = r.Trim();
+                        nextViewName = nextViewName.Trim();
                         if (currentViewFileName != null)
                         {
                             if (!currentViewFileName.ToLower().EndsWith(".xml"))
@@ -498,13 +498,13 @@ namespace RALVAVAN.WCF
                                 currentViewFileName += ".xml";
                             }
                         }
-                        if (!r.ToLower().EndsWith(".xml"))
+                        if (!nextViewName.ToLower().EndsWith(".xml"))
                         {
-                            r += ".xml";
+                            nextViewName += ".xml";
                         }
-                        if (r.ToLower() == currentViewFileName.ToLower())
+                        if (nextViewName.ToLower() == currentViewFileName.ToLower())
                         {
-                            r = null;
+                            nextViewName = null;
                         }
                         break;
                 }
@@ -512,7 +512,7 @@ namespace RALVAVAN.WCF
             }
 
 
-            return r;
+            return nextViewName;
         }
 
         public void clientResetViewChange(string clientIP, string viewName)
@@ -523,8 +523,7 @@ namespace RALVAVAN.WCF
         }
         public string clientCheckAlertMessage(string clientIP, string viewName)
         {
-            string r = (string)getData(clientIP, viewName, dataName_alertMessage);
-            return r;
+            return (string)getData(clientIP, viewName, dataName_alertMessage);
         }
 
         public void clientResetAlertMessage(string clientIP, string viewName)
@@ -564,21 +563,18 @@ namespace RALVAVAN.WCF
                 {
                     if (!viewDict_multiuser.ContainsKey(tempClientIP))
                     {
-                        Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
-                        viewDict_multiuser.Add(tempClientIP, tempDiction);
+                        viewDict_multiuser.Add(tempClientIP, new Dictionary<string, Dictionary<string, DataNode>>());
                     }
 
                     if (!viewDict_multiuser[tempClientIP].ContainsKey(viewName))
                     {
-                        Dictionary<string, DataNode> temp = new Dictionary<string, DataNode>();
-                        viewDict_multiuser[tempClientIP].Add(viewName, temp);
+                        viewDict_multiuser[tempClientIP].Add(viewName, new Dictionary<string, DataNode>());
                     }
 
 
                     if (!viewDict_multiuser[tempClientIP][viewName].ContainsKey(dataName))
                     {
-                        DataNode t = new DataNode();
-                        viewDict_multiuser[tempClientIP][viewName].Add(dataName, t);
+                        viewDict_multiuser[tempClientIP][viewName].Add(dataName, new DataNode());
                     }
                     viewDict_multiuser[tempClientIP][viewName][dataName].dataValue = dataValue;
                     viewDict_multiuser[tempClientIP][viewName][dataName].dataName = dataName;
@@ -603,21 +599,18 @@ namespace RALVAVAN.WCF
                 {
                     if (!viewDict_multiuser.ContainsKey(tempClientIP))
                     {
-                        Dictionary<string, Dictionary<string, DataNode>> tempDiction = new Dictionary<string, Dictionary<string, DataNode>>();
-                        viewDict_multiuser.Add(tempClientIP, tempDiction);
+                        viewDict_multiuser.Add(tempClientIP, new Dictionary<string, Dictionary<string, DataNode>>());
                     }
 
                     if (!viewDict_multiuser[tempClientIP].ContainsKey(viewName))
                     {
-                        Dictionary<string, DataNode> temp = new Dictionary<string, DataNode>();
-                        viewDict_multiuser[tempClientIP].Add(viewName, temp);
+                        viewDict_multiuser[tempClientIP].Add(viewName, new Dictionary<string, DataNode>());
                     }
 
 
                     if (!viewDict_multiuser[tempClientIP][viewName].ContainsKey(dataName))
                     {
-                        DataNode t = new DataNode();
-                        viewDict_multiuser[tempClientIP][viewName].Add(dataName, t);
+                        viewDict_multiuser[tempClientIP][viewName].Add(dataName, new DataNode());
                         viewDict_multiuser[tempClientIP][viewName][dataName].dataValue = null;
                     }
                     return viewDict_multiuser[tempClientIP][viewName][dataName].dataValue;
@@ -654,8 +647,7 @@ namespace RALVAVAN.WCF
 
             
             string dateTimeString = string.Format("{0:yyyyMMddhhmmssfffff}", DateTime.Now);
-            long dateNumber = Convert.ToInt64(dateTimeString);
-            return dateNumber;
+            return Convert.ToInt64(dateTimeString);
         }
 
         public delegate void DataExchangeErrorDelegate(string clientIP, string viewName, string dataName, string errorMessage);
@@ -713,8 +705,7 @@ namespace RALVAVAN.WCF
 
         public virtual DataNode Clone()
         {
-            DataNode newObj = (DataNode)this.MemberwiseClone();
-            return newObj;
+            return (DataNode)this.MemberwiseClone();
         }
     }
 }

@@ -35,8 +35,7 @@ namespace RALVAVAN.WCF
             {
                 
                 
-                System.Globalization.CultureInfo invariantCulture = System.Globalization.CultureInfo.InvariantCulture;
-                string parameterString = string.Format(invariantCulture, @"config {0} start= {1}", serviceName, startupType);
+                string parameterString = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"config {0} start= {1}", serviceName, startupType);
                 using (System.Diagnostics.Process process = System.Diagnostics.Process.Start("sc.exe", parameterString))
                 {
                     process.WaitForExit();
@@ -68,8 +67,7 @@ namespace RALVAVAN.WCF
             if ((action.CompareTo("Start") == 0) || (action.CompareTo("Stop") == 0) ||
              (action.CompareTo("Pause") == 0))
             {
-                System.Globalization.CultureInfo invariantCulture = System.Globalization.CultureInfo.InvariantCulture;
-                string parameterString = string.Format(invariantCulture, @"{1} {0}", serviceName, action);
+                string parameterString = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{1} {0}", serviceName, action);
 
                 using (System.Diagnostics.Process process = System.Diagnostics.Process.Start("sc.exe", parameterString))
                 {
@@ -97,7 +95,7 @@ namespace RALVAVAN.WCF
 
         public static bool EnableNetTcpPortSharingServices()
         {
-            bool flag = false;
+            bool isRunning = false;
             using (ServiceController serviceController = new ServiceController("NetTcpPortSharing"))
             if (serviceController != null)
             {
@@ -111,21 +109,21 @@ namespace RALVAVAN.WCF
                             serviceController.Start();
                         }
                         serviceController.WaitForStatus(ServiceControllerStatus.Running);
-                        flag = true;
+                        isRunning = true;
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
+                        isRunning = false;
                         MessageBox.Show("Unalbe to Start NetTcpPortSharing serice. You need to manually start it. Run services.msc and look for NetTcpPortSharing from the list. Error: " + ex.Message);
 
                     }
                 }
                 else
                 {
-                    flag = true;
+                    isRunning = true;
                 }
             }
-            return flag;
+            return isRunning;
         }
     }
 
