@@ -10,6 +10,6 @@ namespace Demo
     {
         public String rowArray = "";
         public String selectedItem = "";
-        public string bardCode = "";
+        public string barCode = "";
     }
 }

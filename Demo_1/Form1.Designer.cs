@@ -27,7 +27,7 @@ namespace Demo_1
             this.textBox_rowArray.Name = "textBox_rowArray";
             this.textBox_rowArray.Size = new System.Drawing.Size(393, 20);
             this.textBox_rowArray.TabIndex = 0;
-            this.textBox_rowArray.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBox_rowArray.TextChanged += new System.EventHandler(this.textBox_rowArray_TextChanged);
             // 
             // richTextBox1
             // 
@@ -57,7 +57,7 @@ namespace Demo_1
             this.textBox_selectedItem.Name = "textBox_selectedItem";
             this.textBox_selectedItem.Size = new System.Drawing.Size(191, 20);
             this.textBox_selectedItem.TabIndex = 4;
-            this.textBox_selectedItem.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+            this.textBox_selectedItem.TextChanged += new System.EventHandler(this.textBox_selectedItem_TextChanged);
             // 
             // Form1
             // 

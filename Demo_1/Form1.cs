@@ -152,12 +152,12 @@ namespace Demo_1
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void textBox_rowArray_TextChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void textBox_selectedItem_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -183,10 +183,9 @@ namespace Demo_1
         internal class DeviceData
         {
             /// <summary>
-            /// Every new device starts from the same list and selection; keep these in step with
-            /// rowArray_init.
+            /// Every new device starts from the same list and selection.
             /// </summary>
-            public string rowArray = "Apple;Orange;Plum";
+            public string rowArray = rowArray_init;
             public string selectedData = "Apple";
         }
 

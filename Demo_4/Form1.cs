@@ -46,7 +46,7 @@ namespace Demo_4
             this.textBox_table.Name = "textBox_table";
             this.textBox_table.Size = new System.Drawing.Size(364, 20);
             this.textBox_table.TabIndex = 0;
-            this.textBox_table.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBox_table.TextChanged += new System.EventHandler(this.textBox_table_TextChanged);
             // 
             // richTextBox1
             // 
@@ -76,7 +76,7 @@ namespace Demo_4
             this.textBox_selectedItem.Name = "textBox_selectedItem";
             this.textBox_selectedItem.Size = new System.Drawing.Size(260, 20);
             this.textBox_selectedItem.TabIndex = 4;
-            this.textBox_selectedItem.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
+            this.textBox_selectedItem.TextChanged += new System.EventHandler(this.textBox_selectedItem_TextChanged);
             // 
             // richTextBox_barCode
             // 
@@ -85,7 +85,7 @@ namespace Demo_4
             this.richTextBox_barCode.Size = new System.Drawing.Size(364, 56);
             this.richTextBox_barCode.TabIndex = 7;
             this.richTextBox_barCode.Text = "";
-            this.richTextBox_barCode.TextChanged += new System.EventHandler(this.richTextBox2_TextChanged);
+            this.richTextBox_barCode.TextChanged += new System.EventHandler(this.richTextBox_barCode_TextChanged);
             // 
             // richTextBox2
             // 
@@ -151,12 +151,12 @@ namespace Demo_4
                 switch (dataName)
                 {
                     case dataName_barcode:
-                        // Showing the bar code fires richTextBox2_TextChanged, which posts the
+                        // Showing the bar code fires richTextBox_barCode_TextChanged, which posts the
                         // same text back under the bar code name.
                         UpdateTextGUIObject(richTextBox_barCode, (string)dataValue);
 
                         //prepare data for table data
-                        processeBarCodeData((string)dataValue);
+                        processBarCodeData((string)dataValue);
                         break;
 
                     case dataName_selectedItem:
@@ -164,7 +164,7 @@ namespace Demo_4
                         break;
 
                     case dataName_rowArray:
-                        // Writing the table box fires textBox1_TextChanged, which posts the value
+                        // Writing the table box fires textBox_table_TextChanged, which posts the value
                         // back under the row array name.
                         UpdateTextGUIObject(textBox_table, (string)dataValue);
                         break;
@@ -201,24 +201,24 @@ namespace Demo_4
         }
 
         #region TextBoxes
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void textBox_table_TextChanged(object sender, EventArgs e)
         {
             RALVAVAN.WCF.DataExchangeService.servicePostData(myViewName, dataName_rowArray, textBox_table.Text);
         }
 
-        private void textBox2_TextChanged(object sender, EventArgs e)
+        private void textBox_selectedItem_TextChanged(object sender, EventArgs e)
         {
             RALVAVAN.WCF.DataExchangeService.servicePostData(myViewName, dataName_selectedItem, textBox_selectedItem.Text);
 
         }
 
-        private void richTextBox2_TextChanged(object sender, EventArgs e)
+        private void richTextBox_barCode_TextChanged(object sender, EventArgs e)
         {
             RALVAVAN.WCF.DataExchangeService.servicePostData(myViewName, dataName_barcode, richTextBox_barCode.Text);
 
         }
 
-        private void processeBarCodeData(string barCodeData)
+        private void processBarCodeData(string barCodeData)
         {
 
 
@@ -231,12 +231,12 @@ namespace Demo_4
                 return;
             }
             // split the barCodeData by ;
-            string[] splitA = barCodeData.Split(';');
+            string[] dataRows = barCodeData.Split(';');
 
             // Each piece gets "(+);" appended. For "a;b" this gives "a(+);b(+);", and trimming
             // leaves "a(+);b(+)".
             string tableString = "";
-            foreach (string dataRow in splitA)
+            foreach (string dataRow in dataRows)
             {
                 // Empty pieces from adjacent or trailing semicolons still become "(+)" rows.
                 tableString = tableString + dataRow + "(+);";
@@ -257,7 +257,7 @@ namespace Demo_4
     {
         public string rowArray = "";
         public string selectedItem = "";
-        public string bardCode = "";
+        public string barCode = "";
     }
 
 }
