@@ -572,7 +572,7 @@ namespace RALVAVAN.iQuipment_PC
             // 
             this.textBox_Config_GroupName_Add.Location = new System.Drawing.Point(83, 12);
             this.textBox_Config_GroupName_Add.Name = "textBox_Config_GroupName_Add";
-            this.textBox_Config_GroupName_Add.Size = new System.Drawing.Size(131, panelY_Offset);
+            this.textBox_Config_GroupName_Add.Size = new System.Drawing.Size(131, 20);
             this.textBox_Config_GroupName_Add.TabIndex = 5;
             // 
             // label6
@@ -905,7 +905,7 @@ namespace RALVAVAN.iQuipment_PC
             // 
             this.maskedTextBox_userTextEntry.Location = new System.Drawing.Point(13, 12);
             this.maskedTextBox_userTextEntry.Name = "maskedTextBox_userTextEntry";
-            this.maskedTextBox_userTextEntry.Size = new System.Drawing.Size(205, panelY_Offset);
+            this.maskedTextBox_userTextEntry.Size = new System.Drawing.Size(205, 20);
             this.maskedTextBox_userTextEntry.TabIndex = 1;
             // 
             // xmlTreeView
@@ -913,7 +913,7 @@ namespace RALVAVAN.iQuipment_PC
             this.xmlTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xmlTreeView.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.xmlTreeView.Location = new System.Drawing.Point(0, 0);
-            this.xmlTreeView.Margin = new System.Windows.Forms.Padding(3, 3, 3, panelY_Offset);
+            this.xmlTreeView.Margin = new System.Windows.Forms.Padding(3, 3, 3, 20);
             this.xmlTreeView.Name = "xmlTreeView";
             this.xmlTreeView.Size = new System.Drawing.Size(742, 706);
             this.xmlTreeView.TabIndex = 0;
@@ -963,7 +963,7 @@ namespace RALVAVAN.iQuipment_PC
             this.saveToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(37, panelY_Offset);
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(37, 20);
             this.toolStripMenuItem1.Text = "File";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
@@ -1005,7 +1005,7 @@ namespace RALVAVAN.iQuipment_PC
             this.collapsAllNodesToolStripMenuItem,
             this.collapsSectionToolStripMenuItem});
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
-            this.viewToolStripMenuItem.Size = new System.Drawing.Size(44, panelY_Offset);
+            this.viewToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
             this.viewToolStripMenuItem.Text = "View";
             // 
             // expandAllNodesToolStripMenuItem
@@ -1036,7 +1036,7 @@ namespace RALVAVAN.iQuipment_PC
             this.addSettingToServicesToolStripMenuItem,
             this.viewServicesToolStripMenuItem});
             this.servicesToolStripMenuItem.Name = "servicesToolStripMenuItem";
-            this.servicesToolStripMenuItem.Size = new System.Drawing.Size(61, panelY_Offset);
+            this.servicesToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
             this.servicesToolStripMenuItem.Text = "Services";
             // 
             // selectServerNameToolStripMenuItem
@@ -1074,7 +1074,7 @@ namespace RALVAVAN.iQuipment_PC
             this.testHTTPConnectionToolStripMenuItem,
             this.testHTTPSToolStripMenuItem});
             this.portsToolStripMenuItem.Name = "portsToolStripMenuItem";
-            this.portsToolStripMenuItem.Size = new System.Drawing.Size(46, panelY_Offset);
+            this.portsToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
             this.portsToolStripMenuItem.Text = "Ports";
             // 
             // addPortToolStripMenuItem
@@ -1130,7 +1130,7 @@ namespace RALVAVAN.iQuipment_PC
             this.addGroupToolStripMenuItem,
             this.manageGroupsToolStripMenuItem});
             this.baseToolStripMenuItem.Name = "baseToolStripMenuItem";
-            this.baseToolStripMenuItem.Size = new System.Drawing.Size(57, panelY_Offset);
+            this.baseToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
             this.baseToolStripMenuItem.Text = "Groups";
             // 
             // addGroupToolStripMenuItem
@@ -1159,7 +1159,7 @@ namespace RALVAVAN.iQuipment_PC
             this.disableHTTPnoneSecureToolStripMenuItem});
             this.securityToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("securityToolStripMenuItem.Image")));
             this.securityToolStripMenuItem.Name = "securityToolStripMenuItem";
-            this.securityToolStripMenuItem.Size = new System.Drawing.Size(77, panelY_Offset);
+            this.securityToolStripMenuItem.Size = new System.Drawing.Size(77, 20);
             this.securityToolStripMenuItem.Text = "Security";
             // 
             // requiredLoginToolStripMenuItem
@@ -1239,7 +1239,7 @@ namespace RALVAVAN.iQuipment_PC
             this.getImageLibraryURLToolStripMenuItem});
             this.ToolStripMenuItem_fileServer.Image = ((System.Drawing.Image)(resources.GetObject("ToolStripMenuItem_fileServer.Image")));
             this.ToolStripMenuItem_fileServer.Name = "ToolStripMenuItem_fileServer";
-            this.ToolStripMenuItem_fileServer.Size = new System.Drawing.Size(88, panelY_Offset);
+            this.ToolStripMenuItem_fileServer.Size = new System.Drawing.Size(88, 20);
             this.ToolStripMenuItem_fileServer.Text = "File Server";
             // 
             // setupTestToolStripMenuItem
@@ -1300,7 +1300,7 @@ namespace RALVAVAN.iQuipment_PC
             this.aboutRALVAVANIncToolStripMenuItem});
             this.helpToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("helpToolStripMenuItem.Image")));
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-            this.helpToolStripMenuItem.Size = new System.Drawing.Size(60, panelY_Offset);
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.helpToolStripMenuItem.Text = "Help";
             // 
             // tutorialToolStripMenuItem
