@@ -1432,7 +1432,7 @@ namespace RALVAVAN.iQuipment_PC
             // 
             // contextMenuStrip_rightMenu
             // 
-            this.contextMenuStrip_rightMenu.Name = "contextMenuStrip1";
+            this.contextMenuStrip_rightMenu.Name = "contextMenuStrip_rightMenu";
             this.contextMenuStrip_rightMenu.Size = new System.Drawing.Size(61, 4);
             // 
             // Form_treeView
