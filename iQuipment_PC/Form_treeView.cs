@@ -307,10 +307,10 @@ namespace RALVAVAN.iQuipment_PC
                     // "title_<grandparent>.html". Any other title is named after its parent.
                     if (parentNode.Text == global.buttonTag || parentNode.Text == global.dialTag)
                     {
-                        TreeNode gramparentNode = parentNode.Parent;
-                        if (gramparentNode != null)
+                        TreeNode grandparentNode = parentNode.Parent;
+                        if (grandparentNode != null)
                         {
-                            tipsUrl += help_nodeTipsFolder + xmlTreeView.SelectedNode.Text + "_" + gramparentNode.Text + ".html";
+                            tipsUrl += help_nodeTipsFolder + xmlTreeView.SelectedNode.Text + "_" + grandparentNode.Text + ".html";
                         }
                     }
                     else
