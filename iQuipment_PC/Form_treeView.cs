@@ -325,9 +325,9 @@ namespace RALVAVAN.iQuipment_PC
             }
             else if (xmlTreeView.SelectedNode.Text.IndexOf(".") > 0)
             {
-                String[] ar = xmlTreeView.SelectedNode.Text.Trim().Split('.');
+                String[] nameParts = xmlTreeView.SelectedNode.Text.Trim().Split('.');
                 String nodeText = "";
-                foreach (string s in ar) { nodeText += s + "_"; }
+                foreach (string s in nameParts) { nodeText += s + "_"; }
                 nodeText = nodeText.TrimEnd('_');
 
                 tipsUrl += help_nodeTipsFolder + nodeText + ".html";
