@@ -386,7 +386,7 @@ namespace RALVAVAN.iQuipment_PC
             // method compares equal, so it removes the one that was added.
             Application.Idle -= new EventHandler(OnLoaded);
 
-            bool restartServices = true;
+            bool serverNameMissing = true;
             ToolStripItemCollection subMenuItems = selectServerNameToolStripMenuItem.DropDownItems;
             // Services are hosted only when the saved server name is neither empty nor "localhost"
             // and matches an entry in the server menu, meaning a local IPv4 address or the host
@@ -398,7 +398,7 @@ namespace RALVAVAN.iQuipment_PC
                 {
                     if (o is ToolStripMenuItem && appSettings.serverName == ((ToolStripMenuItem)o).Text)
                     {
-                        restartServices = false;
+                        serverNameMissing = false;
                         ((ToolStripMenuItem)o).Checked = true;
                         break;
                     }
@@ -406,7 +406,7 @@ namespace RALVAVAN.iQuipment_PC
                 }
             }
 
-            if (restartServices)
+            if (serverNameMissing)
             {
                 // Without a matching server name, nothing is hosted. The user is sent to the
                 // server-name menu instead.
