@@ -429,30 +429,30 @@ namespace RALVAVAN.iQuipment_PC
         {
             // Does nothing when the tree has no panel-view node. The tree root is expected at
             // Nodes[0].
-            TreeNode panelUrlNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
-            if (panelUrlNode == null)
+            TreeNode panelViewNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
+            if (panelViewNode == null)
             {
                 return;
             }
-            TreeNode viewUrlNode = findSubNode(panelUrlNode, global.viewUrlTag);
+            TreeNode viewUrlNode = findSubNode(panelViewNode, global.viewUrlTag);
             if (viewUrlNode == null)
             {
                 viewUrlNode = addViewUrlNode();
                 // The view-URL node is inserted at index 0, so it comes first under the panel
                 // node.
-                panelUrlNode.Nodes.Insert(0, viewUrlNode);
+                panelViewNode.Nodes.Insert(0, viewUrlNode);
             }
 
 
-            TreeNode viewNameNode = findSubNode(panelUrlNode, global.viewTitleTag);
+            TreeNode viewNameNode = findSubNode(panelViewNode, global.viewTitleTag);
             string viewName = "";
             if (viewNameNode != null && viewNameNode.Nodes.Count > 0)
             {
                 viewName = viewNameNode.Nodes[0].Text;
             }
-            if (panelUrlNode != null && panelUrlNode.Nodes.Count > 0)
+            if (panelViewNode != null && panelViewNode.Nodes.Count > 0)
             {
-                TreeNode viewUrlsParentNode = findSubNode(panelUrlNode, global.viewUrlTag);
+                TreeNode viewUrlsParentNode = findSubNode(panelViewNode, global.viewUrlTag);
                 if (viewUrlsParentNode != null && viewUrlsParentNode.Nodes.Count > 0)
                 {
                     TreeNode HttpSecurityNode = findSubNode(viewUrlsParentNode, global.securityNoneTag);
@@ -503,7 +503,7 @@ namespace RALVAVAN.iQuipment_PC
                         }
                     }
                 }
-                TreeNode dataPortParentNode = findSubNode(panelUrlNode, global.dataPortTag);
+                TreeNode dataPortParentNode = findSubNode(panelViewNode, global.dataPortTag);
                 if (dataPortParentNode != null)
                 {
                     dataPortParentNode.Nodes.Clear();
