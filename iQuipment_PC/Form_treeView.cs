@@ -746,7 +746,7 @@ namespace RALVAVAN.iQuipment_PC
 					binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.None;
                 }
 
-                System.ServiceModel.Description.ServiceEndpoint myWebEndpoint = myHost.AddServiceEndpoint(typeof(iSelfHostServices), binding, "");
+                myHost.AddServiceEndpoint(typeof(iSelfHostServices), binding, "");
 
                 // Start the service
                 myHost.Open();
