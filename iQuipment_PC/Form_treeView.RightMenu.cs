@@ -382,10 +382,10 @@ namespace RALVAVAN.iQuipment_PC
                     // There are three outcomes. OK takes the picker's URL directly. Otherwise
                     // returnType chooses the image library or the local file server. Any other
                     // result leaves the path empty.
-                    DialogResult s = imagePicker.ShowDialog();
+                    DialogResult pickerResult = imagePicker.ShowDialog();
 
                     string resultWith_FullPath = "";
-                    if (s == DialogResult.OK)
+                    if (pickerResult == DialogResult.OK)
                     {
                         resultWith_FullPath = imagePicker.urlString; 
                     }
