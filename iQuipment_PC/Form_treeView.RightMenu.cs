@@ -414,9 +414,9 @@ namespace RALVAVAN.iQuipment_PC
                     else if (imagePicker.returnType == ImagePicker.ReturnType.localFile)
                     {
                         // A null or empty answer leaves the path empty.
-                        string filename = fileDownloadHosting.getFileUrl();
-                        if (String.IsNullOrEmpty(filename) == false)
-                            resultWith_FullPath = HttpUtility.UrlDecode(filename);
+                        string fileUrl = fileDownloadHosting.getFileUrl();
+                        if (String.IsNullOrEmpty(fileUrl) == false)
+                            resultWith_FullPath = HttpUtility.UrlDecode(fileUrl);
 
                     }
                     imagePicker.Dispose();
