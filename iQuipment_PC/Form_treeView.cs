@@ -307,10 +307,10 @@ namespace RALVAVAN.iQuipment_PC
                     // "title_<grandparent>.html". Any other title is named after its parent.
                     if (parentNode.Text == global.buttonTag || parentNode.Text == global.dialTag)
                     {
-                        TreeNode gramparentNode = parentNode.Parent;
-                        if (gramparentNode != null)
+                        TreeNode grandparentNode = parentNode.Parent;
+                        if (grandparentNode != null)
                         {
-                            tipsUrl += help_nodeTipsFolder + xmlTreeView.SelectedNode.Text + "_" + gramparentNode.Text + ".html";
+                            tipsUrl += help_nodeTipsFolder + xmlTreeView.SelectedNode.Text + "_" + grandparentNode.Text + ".html";
                         }
                     }
                     else
@@ -325,9 +325,9 @@ namespace RALVAVAN.iQuipment_PC
             }
             else if (xmlTreeView.SelectedNode.Text.IndexOf(".") > 0)
             {
-                String[] ar = xmlTreeView.SelectedNode.Text.Trim().Split('.');
+                String[] nameParts = xmlTreeView.SelectedNode.Text.Trim().Split('.');
                 String nodeText = "";
-                foreach (string s in ar) { nodeText += s + "_"; }
+                foreach (string s in nameParts) { nodeText += s + "_"; }
                 nodeText = nodeText.TrimEnd('_');
 
                 tipsUrl += help_nodeTipsFolder + nodeText + ".html";
@@ -386,7 +386,7 @@ namespace RALVAVAN.iQuipment_PC
             // method compares equal, so it removes the one that was added.
             Application.Idle -= new EventHandler(OnLoaded);
 
-            bool restartServices = true;
+            bool serverNameMissing = true;
             ToolStripItemCollection subMenuItems = selectServerNameToolStripMenuItem.DropDownItems;
             // Services are hosted only when the saved server name is neither empty nor "localhost"
             // and matches an entry in the server menu, meaning a local IPv4 address or the host
@@ -398,7 +398,7 @@ namespace RALVAVAN.iQuipment_PC
                 {
                     if (o is ToolStripMenuItem && appSettings.serverName == ((ToolStripMenuItem)o).Text)
                     {
-                        restartServices = false;
+                        serverNameMissing = false;
                         ((ToolStripMenuItem)o).Checked = true;
                         break;
                     }
@@ -406,7 +406,7 @@ namespace RALVAVAN.iQuipment_PC
                 }
             }
 
-            if (restartServices)
+            if (serverNameMissing)
             {
                 // Without a matching server name, nothing is hosted. The user is sent to the
                 // server-name menu instead.
@@ -429,30 +429,30 @@ namespace RALVAVAN.iQuipment_PC
         {
             // Does nothing when the tree has no panel-view node. The tree root is expected at
             // Nodes[0].
-            TreeNode panelUrlNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
-            if (panelUrlNode == null)
+            TreeNode panelViewNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
+            if (panelViewNode == null)
             {
                 return;
             }
-            TreeNode viewUrlNode = findSubNode(panelUrlNode, global.viewUrlTag);
+            TreeNode viewUrlNode = findSubNode(panelViewNode, global.viewUrlTag);
             if (viewUrlNode == null)
             {
                 viewUrlNode = addViewUrlNode();
                 // The view-URL node is inserted at index 0, so it comes first under the panel
                 // node.
-                panelUrlNode.Nodes.Insert(0, viewUrlNode);
+                panelViewNode.Nodes.Insert(0, viewUrlNode);
             }
 
 
-            TreeNode viewNameNode = findSubNode(panelUrlNode, global.viewTitleTag);
+            TreeNode viewNameNode = findSubNode(panelViewNode, global.viewTitleTag);
             string viewName = "";
             if (viewNameNode != null && viewNameNode.Nodes.Count > 0)
             {
                 viewName = viewNameNode.Nodes[0].Text;
             }
-            if (panelUrlNode != null && panelUrlNode.Nodes.Count > 0)
+            if (panelViewNode != null && panelViewNode.Nodes.Count > 0)
             {
-                TreeNode viewUrlsParentNode = findSubNode(panelUrlNode, global.viewUrlTag);
+                TreeNode viewUrlsParentNode = findSubNode(panelViewNode, global.viewUrlTag);
                 if (viewUrlsParentNode != null && viewUrlsParentNode.Nodes.Count > 0)
                 {
                     TreeNode HttpSecurityNode = findSubNode(viewUrlsParentNode, global.securityNoneTag);
@@ -503,7 +503,7 @@ namespace RALVAVAN.iQuipment_PC
                         }
                     }
                 }
-                TreeNode dataPortParentNode = findSubNode(panelUrlNode, global.dataPortTag);
+                TreeNode dataPortParentNode = findSubNode(panelViewNode, global.dataPortTag);
                 if (dataPortParentNode != null)
                 {
                     dataPortParentNode.Nodes.Clear();
@@ -746,7 +746,7 @@ namespace RALVAVAN.iQuipment_PC
 					binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.None;
                 }
 
-                System.ServiceModel.Description.ServiceEndpoint myWebEndpoint = myHost.AddServiceEndpoint(typeof(iSelfHostServices), binding, "");
+                myHost.AddServiceEndpoint(typeof(iSelfHostServices), binding, "");
 
                 // Start the service
                 myHost.Open();
