@@ -126,7 +126,7 @@ namespace RALVAVAN.iQuipment_PC
         /// <summary>
         /// This function compares two given TreeNode. All subnode must
         /// </summary>
-        private bool comapreTwoTreeNodes(TreeNode tn1, TreeNode tn2)
+        private bool compareTwoTreeNodes(TreeNode tn1, TreeNode tn2)
         {
             // A null on either side counts as unequal, including when both are null.
             if ((tn1 == null) || (tn2 == null))
@@ -147,7 +147,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             for (int i = 0; i < count1; i++)
             {
-                if (!comapreTwoTreeNodes(tn1.Nodes[i], tn2.Nodes[i]))
+                if (!compareTwoTreeNodes(tn1.Nodes[i], tn2.Nodes[i]))
                 {
                     return false;
                 }
@@ -512,7 +512,7 @@ namespace RALVAVAN.iQuipment_PC
                     }
                 }
             }
-            else if (!comapreTwoTreeNodes(xmlTreeViewSaved.Nodes[0], xmlTreeView.Nodes[0]))
+            else if (!compareTwoTreeNodes(xmlTreeViewSaved.Nodes[0], xmlTreeView.Nodes[0]))
             {
                 t = true;
             }
