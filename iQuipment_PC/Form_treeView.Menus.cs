@@ -290,7 +290,7 @@ namespace RALVAVAN.iQuipment_PC
                         // Everything is expanded first, then the toolbar, tab bar and section
                         // nodes are collapsed, so only those start closed.
                         xmlTreeView.ExpandAll();
-                        collapsToolBarOrTabBar();
+                        collapseToolBarOrTabBar();
                         collapsSectionToolStripMenuItem_Click(this, null);
                     }
 
@@ -311,7 +311,7 @@ namespace RALVAVAN.iQuipment_PC
             }
         }
 
-        private void collapsToolBarOrTabBar()
+        private void collapseToolBarOrTabBar()
         {
             TreeNode treenode_panelView = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
             if (treenode_panelView != null && treenode_panelView.Nodes.Count > 0)
