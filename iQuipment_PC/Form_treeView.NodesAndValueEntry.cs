@@ -677,7 +677,7 @@ namespace RALVAVAN.iQuipment_PC
         }
         private void showData_View_PullDown(Point location)
         {
-            List<string> array = getViewName();
+            List<string> array = getViewNames();
             comboBox_View.Items.Clear();
             if (array != null)
             {
@@ -1001,7 +1001,7 @@ namespace RALVAVAN.iQuipment_PC
                 }
             }
         }
-        private List<string> getViewName()
+        private List<string> getViewNames()
         {
             string endpoint = SelfHost.dataServices_Endpointaddress();
             DataExchangeClient dataClient = null;

@@ -141,7 +141,7 @@ namespace iQuipment.Tests
         public void viewNamesComeFromTheWindowsProgram()
         {
             wcf::RALVAVAN.WCF.DataExchangeService.servicePostData("designer view", "level", "1");
-            Assert.Contains("designer view", (List<string>)window.call("getViewName"));
+            Assert.Contains("designer view", (List<string>)window.call("getViewNames"));
         }
 
         [Fact]
