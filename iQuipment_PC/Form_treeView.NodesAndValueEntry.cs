@@ -176,8 +176,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             TreeNode node = new TreeNode(global.sectionTag);
             node.Nodes.Add(global.titleTag);
-            TreeNode rowNode = addRowNode();
-            node.Nodes.Add(rowNode);
+            node.Nodes.Add(addRowNode());
             node.ExpandAll();
             return node;
         }
@@ -390,8 +389,7 @@ namespace RALVAVAN.iQuipment_PC
             // userInsertNode.
             TreeNode node = new TreeNode(global.toolbarTag);
             node.Nodes.Add(global.sourceDataNameTag);
-            TreeNode toolbarButtonNode = addToolBarButtonNode();
-            node.Nodes.Add(toolbarButtonNode);
+            node.Nodes.Add(addToolBarButtonNode());
             node.Collapse();
             return node;
 
@@ -401,8 +399,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             TreeNode node = new TreeNode(global.tabbarTag);
             node.Nodes.Add(global.sourceDataNameTag);
-            TreeNode tabbarButtonNode = addTabBarButtonNode();
-            node.Nodes.Add(tabbarButtonNode);
+            node.Nodes.Add(addTabBarButtonNode());
             node.Collapse();
             return node;
         }
