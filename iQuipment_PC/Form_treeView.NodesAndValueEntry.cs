@@ -431,8 +431,8 @@ namespace RALVAVAN.iQuipment_PC
             // host, the switch proceeds without asking.
             if (appSettings.hostList.Count > 1)
             {
-                DialogResult t = MessageBox.Show("Changing server name requires restart this application. Do you want to proceed?", "Server Name Changed", MessageBoxButtons.YesNo);
-                if (t == DialogResult.No)
+                DialogResult dialogResult = MessageBox.Show("Changing server name requires restart this application. Do you want to proceed?", "Server Name Changed", MessageBoxButtons.YesNo);
+                if (dialogResult == DialogResult.No)
                 {
                     return;
                 }
@@ -489,49 +489,49 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private bool needToSaveCurrentWork()
         {
-            bool t = false;
+            bool needToSave = false;
             // With no saved snapshot, the tree counts as untouched while the first child of the
             // first root still has exactly one child, as when freshly created.
             if (xmlTreeViewSaved.Nodes.Count == 0)
             {
                 if ((xmlTreeView.Nodes.Count == 0) || (xmlTreeView.Nodes[0].Nodes.Count == 0))
-                { t = false; }
+                { needToSave = false; }
                 else
                 {
                     TreeNode defaultNode = xmlTreeView.Nodes[0].Nodes[0];
                     if (defaultNode.Nodes.Count == 1)
                     {
-                        t = false;
+                        needToSave = false;
                     }
                     else
                     {
-                        t = true;
+                        needToSave = true;
                     }
                 }
             }
             else if (!compareTwoTreeNodes(xmlTreeViewSaved.Nodes[0], xmlTreeView.Nodes[0]))
             {
-                t = true;
+                needToSave = true;
             }
             else
             {
-                t = false;
+                needToSave = false;
             }
-            if (t)
+            if (needToSave)
             {
-                DialogResult m = MessageBox.Show("Your work is not saved. Do you want to discard?", "Work Not Saved", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show("Your work is not saved. Do you want to discard?", "Work Not Saved", MessageBoxButtons.YesNo);
                 // "No" means the user wants to keep the work, so true is returned. "Yes" allows
                 // discarding, so false is returned.
-                if (m == DialogResult.No)
+                if (dialogResult == DialogResult.No)
                 {
-                    t = true;
+                    needToSave = true;
                 }
                 else
                 {
-                    t = false;
+                    needToSave = false;
                 }
             }
-            return t;
+            return needToSave;
         }
 
         #endregion
