@@ -638,13 +638,13 @@ namespace RALVAVAN.iQuipment_PC
         private void showUserServiceGroupEntry(Point location)
         {
             TreeNode panelViewNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
-            string v = null;
+            string serviceGroupName = null;
             if (panelViewNode != null)
             {
                 TreeNode serviceGroupNode = findSubNode(panelViewNode, global.serviceGroupTag);
                 // Right after an Add, the item just added is the last item. Setting the index to
                 // Count - 1 selects the service group already stored in the tree.
-                v  = (serviceGroupNode.Nodes.Count > 0) ? serviceGroupNode.Nodes[0].Text : null;
+                serviceGroupName = (serviceGroupNode.Nodes.Count > 0) ? serviceGroupNode.Nodes[0].Text : null;
             }
 
             comboBox_ServiceGroup.Items.Clear();
@@ -652,7 +652,7 @@ namespace RALVAVAN.iQuipment_PC
             foreach (string item in appSettings.baseNameList)
             {
                 comboBox_ServiceGroup.Items.Add(item);
-                if ((v != null) && (item == v))
+                if ((serviceGroupName != null) && (item == serviceGroupName))
                 {
                     comboBox_ServiceGroup.SelectedIndex = comboBox_ServiceGroup.Items.Count - 1;
                 }
@@ -689,14 +689,14 @@ namespace RALVAVAN.iQuipment_PC
             comboBox_View.Text = "";
             TreeNode panelViewController = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
             TreeNode source = findSubNode(panelViewController, global.sourceViewTag);
-            string w = ((source != null) && (source.Nodes.Count > 0)) ? source.Nodes[0].Text : "";
+            string sourceViewName = ((source != null) && (source.Nodes.Count > 0)) ? source.Nodes[0].Text : "";
             // The stored source view name is preselected only when the selected node already has a
             // value child.
             if (xmlTreeView.SelectedNode.Nodes.Count > 0)
             {
                 for (int i = 0; i < comboBox_View.Items.Count; i++)
                 {
-                    if (((source != null) && (comboBox_View.Items[i].ToString() == w)))
+                    if (((source != null) && (comboBox_View.Items[i].ToString() == sourceViewName)))
                     {
                         comboBox_View.SelectedIndex = i;
                     }
@@ -779,9 +779,9 @@ namespace RALVAVAN.iQuipment_PC
             // Only a credit card reader fills the model list; any other parent leaves it empty.
             if (parentNode.Text == global.control_creditCardReaderTag)
             {
-                foreach (string v in global.creditCardReaderModelsTags)
+                foreach (string model in global.creditCardReaderModelsTags)
                 {
-                    comboBox_model.Items.Add(v);
+                    comboBox_model.Items.Add(model);
                 }
             }
             // When there is exactly one model, it is preselected so the user can confirm without
@@ -950,17 +950,17 @@ namespace RALVAVAN.iQuipment_PC
                 {
                     xmlTreeView.SelectedNode.Nodes.Clear();
                 }
-                string x = maskedTextBox_EnterPort.Text.Trim();
-                TreeNode newNode = xmlTreeView.SelectedNode.Nodes.Add(x);
+                string port = maskedTextBox_EnterPort.Text.Trim();
+                TreeNode newNode = xmlTreeView.SelectedNode.Nodes.Add(port);
                 panel_userEntry.Hide();
                 newNode.Tag = global.removable;
                 // A data port is stored both in the saved settings and in SelfHost, so later
                 // data-service calls use it without a restart.
                 if ((string)maskedTextBox_EnterPort.Tag == global.dataPortTag)
                 {
-                    appSettings.theDataPort = x;
+                    appSettings.theDataPort = port;
                     appSettings.saveSettings();
-                    SelfHost.dataService_PortNumber = x;
+                    SelfHost.dataService_PortNumber = port;
                 }
                 xmlTreeView.SelectedNode.ExpandAll();
                 // After the data port is set, the view list is offered straight away. Any failure
