@@ -278,14 +278,14 @@ namespace RALVAVAN.iQuipment_PC
                 {
                     if (openFileDialog1.FileName != null)
                     {
-                        TreeNode temp = TreeView_Xml.openXmlFile_IntoTreeView(openFileDialog1.FileName);
+                        TreeNode loadedNode = TreeView_Xml.openXmlFile_IntoTreeView(openFileDialog1.FileName);
                         // The current tree is replaced only when the loaded file produced at least
                         // one node. The first child of the returned node becomes the new root.
-                        if (temp.Nodes.Count > 0)
+                        if (loadedNode.Nodes.Count > 0)
                         {
                             xmlTreeView.Nodes.Clear();
 
-                            xmlTreeView.Nodes.Add(temp.Nodes[0]);
+                            xmlTreeView.Nodes.Add(loadedNode.Nodes[0]);
                         }
                         // Everything is expanded first, then the toolbar, tab bar and section
                         // nodes are collapsed, so only those start closed.
@@ -359,20 +359,20 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private void button_ok_portConfig_add_Click(object sender, EventArgs e)
         {
-            string temp = maskedTextBox_Config_PortNumber_Add.Text.Trim();
-            if (!string.IsNullOrEmpty(temp))
+            string port = maskedTextBox_Config_PortNumber_Add.Text.Trim();
+            if (!string.IsNullOrEmpty(port))
             {
                 if ((string)(maskedTextBox_Config_PortNumber_Add.Tag) == global.serverPortTag)
                 {
                     // Convert.ToInt32 throws on non-digit text or on values outside the Int32
                     // range.
-                    int portNumber = temp != null ? Convert.ToInt32(temp) : 80;
+                    int portNumber = port != null ? Convert.ToInt32(port) : 80;
 
                     // The HTTP port is rejected if it equals the SSL port while HTTPS is on, or if
                     // isPortAvailable reports it taken.
-                    if ((appSettings.enableHttps && temp == appSettings.theServer_SSL_Port) || !isPortAvailable(portNumber)    )
+                    if ((appSettings.enableHttps && port == appSettings.theServer_SSL_Port) || !isPortAvailable(portNumber)    )
                     {
-                        MessageBox.Show("The server port \"" + temp + "\" has been used. Please choose a different port.");
+                        MessageBox.Show("The server port \"" + port + "\" has been used. Please choose a different port.");
                         // The panel is reopened with the stored port, which discards the rejected
                         // entry.
                         editServerPortToolStripMenuItem_Click(sender, e);
@@ -391,19 +391,19 @@ namespace RALVAVAN.iQuipment_PC
                         }
                         else
                         {
-                            appSettings.theServerPort = temp;
+                            appSettings.theServerPort = port;
                         }
                     }
                     else
                     {
-                        appSettings.theServerPort = temp;
+                        appSettings.theServerPort = port;
                     }
                 }
                 else if((string)(maskedTextBox_Config_PortNumber_Add.Tag) == global.dataPortTag)
                 {
-                    appSettings.theDataPort = temp;
+                    appSettings.theDataPort = port;
                     // The data port is also handed to SelfHost, not only to the saved settings.
-                    SelfHost.dataService_PortNumber = temp;
+                    SelfHost.dataService_PortNumber = port;
                 }
 
                 appSettings.saveSettings();
@@ -493,22 +493,22 @@ namespace RALVAVAN.iQuipment_PC
                 return;
             }
 
-            string temp = comboBox_Config_GroupName_Remove.Text.Trim();
+            string groupName = comboBox_Config_GroupName_Remove.Text.Trim();
 
-            if (temp.Length > 0)
+            if (groupName.Length > 0)
             {
                 // The name is removed from the settings, saved, and then its menu entry is
                 // removed.
-                if (appSettings.baseNameList.Contains(temp))
+                if (appSettings.baseNameList.Contains(groupName))
                 {
-                    appSettings.baseNameList.Remove(temp);
+                    appSettings.baseNameList.Remove(groupName);
                     appSettings.saveSettings();
 
                     // The loop must break after removing the item, because changing DropDownItems
                     // while enumerating it invalidates the enumerator.
                     foreach (ToolStripItem item in baseToolStripMenuItem.DropDownItems)
                     {
-                        if (item.Text == temp)
+                        if (item.Text == groupName)
                         {
                             baseToolStripMenuItem.DropDownItems.Remove(item);
                             break;
@@ -520,9 +520,9 @@ namespace RALVAVAN.iQuipment_PC
             panel_Config_GroupName_Remove.Hide();
             // The host for a named group's base address is closed whether or not the name was
             // found in the list. No name leaves every host open.
-            if (temp.Length > 0)
+            if (groupName.Length > 0)
             {
-                cloaseAHostService(appSettings.getBaseAddress(temp, false));
+                cloaseAHostService(appSettings.getBaseAddress(groupName, false));
             }
         }
 
