@@ -456,8 +456,7 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private void button_OK_Config_GroupName_Add_Click(object sender, EventArgs e)
         {
-            string temp = textBox_Config_GroupName_Add.Text.Trim();
-            addAGroupName(temp);
+            addAGroupName(textBox_Config_GroupName_Add.Text.Trim());
             panel_Config_GroupName_Add.Hide();
 
         }
@@ -582,9 +581,8 @@ namespace RALVAVAN.iQuipment_PC
                     xmlTreeView.SelectedNode.Nodes.Clear();
                 }
 
-                string temp = comboBox_ServiceGroup.Text.Trim();
                 // User-entered value nodes are tagged with global.removable.
-                TreeNode node = xmlTreeView.SelectedNode.Nodes.Add(temp);
+                TreeNode node = xmlTreeView.SelectedNode.Nodes.Add(comboBox_ServiceGroup.Text.Trim());
                 node.Tag = global.removable;
                 xmlTreeView.SelectedNode.ExpandAll();
             }
@@ -774,8 +772,7 @@ namespace RALVAVAN.iQuipment_PC
 
                 // The keyboard type replaces any earlier value and is tagged removable like other
                 // entered values.
-                string temp = comboBox_Select_keyboardType.Text.Trim();
-                TreeNode node = xmlTreeView.SelectedNode.Nodes.Add(temp);
+                TreeNode node = xmlTreeView.SelectedNode.Nodes.Add(comboBox_Select_keyboardType.Text.Trim());
                 node.Tag = global.removable;
                 xmlTreeView.SelectedNode.ExpandAll();
             }
@@ -1050,9 +1047,8 @@ namespace RALVAVAN.iQuipment_PC
 
         private void sDKToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string temp = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             // This opens the examples folder under the user's documents folder, then the SDK page.
-            launchUrlInDefaultBrowser(temp + "\\iQuipment SDK Examples");
+            launchUrlInDefaultBrowser(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\iQuipment SDK Examples");
             launchUrlInDefaultBrowser(sdkUrl);
         }
 
