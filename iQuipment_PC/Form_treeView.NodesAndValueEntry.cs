@@ -126,7 +126,7 @@ namespace RALVAVAN.iQuipment_PC
         /// <summary>
         /// This function compares two given TreeNode. All subnode must
         /// </summary>
-        private bool comapreTwoTreeNodes(TreeNode tn1, TreeNode tn2)
+        private bool compareTwoTreeNodes(TreeNode tn1, TreeNode tn2)
         {
             // A null on either side counts as unequal, including when both are null.
             if ((tn1 == null) || (tn2 == null))
@@ -147,7 +147,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             for (int i = 0; i < count1; i++)
             {
-                if (!comapreTwoTreeNodes(tn1.Nodes[i], tn2.Nodes[i]))
+                if (!compareTwoTreeNodes(tn1.Nodes[i], tn2.Nodes[i]))
                 {
                     return false;
                 }
@@ -176,8 +176,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             TreeNode node = new TreeNode(global.sectionTag);
             node.Nodes.Add(global.titleTag);
-            TreeNode rowNode = addRowNode();
-            node.Nodes.Add(rowNode);
+            node.Nodes.Add(addRowNode());
             node.ExpandAll();
             return node;
         }
@@ -390,8 +389,7 @@ namespace RALVAVAN.iQuipment_PC
             // userInsertNode.
             TreeNode node = new TreeNode(global.toolbarTag);
             node.Nodes.Add(global.sourceDataNameTag);
-            TreeNode toolbarButtonNode = addToolBarButtonNode();
-            node.Nodes.Add(toolbarButtonNode);
+            node.Nodes.Add(addToolBarButtonNode());
             node.Collapse();
             return node;
 
@@ -401,8 +399,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             TreeNode node = new TreeNode(global.tabbarTag);
             node.Nodes.Add(global.sourceDataNameTag);
-            TreeNode tabbarButtonNode = addTabBarButtonNode();
-            node.Nodes.Add(tabbarButtonNode);
+            node.Nodes.Add(addTabBarButtonNode());
             node.Collapse();
             return node;
         }
@@ -434,8 +431,8 @@ namespace RALVAVAN.iQuipment_PC
             // host, the switch proceeds without asking.
             if (appSettings.hostList.Count > 1)
             {
-                DialogResult t = MessageBox.Show("Changing server name requires restart this application. Do you want to proceed?", "Server Name Changed", MessageBoxButtons.YesNo);
-                if (t == DialogResult.No)
+                DialogResult dialogResult = MessageBox.Show("Changing server name requires restart this application. Do you want to proceed?", "Server Name Changed", MessageBoxButtons.YesNo);
+                if (dialogResult == DialogResult.No)
                 {
                     return;
                 }
@@ -492,49 +489,49 @@ namespace RALVAVAN.iQuipment_PC
         /// </summary>
         private bool needToSaveCurrentWork()
         {
-            bool t = false;
+            bool needToSave = false;
             // With no saved snapshot, the tree counts as untouched while the first child of the
             // first root still has exactly one child, as when freshly created.
             if (xmlTreeViewSaved.Nodes.Count == 0)
             {
                 if ((xmlTreeView.Nodes.Count == 0) || (xmlTreeView.Nodes[0].Nodes.Count == 0))
-                { t = false; }
+                { needToSave = false; }
                 else
                 {
                     TreeNode defaultNode = xmlTreeView.Nodes[0].Nodes[0];
                     if (defaultNode.Nodes.Count == 1)
                     {
-                        t = false;
+                        needToSave = false;
                     }
                     else
                     {
-                        t = true;
+                        needToSave = true;
                     }
                 }
             }
-            else if (!comapreTwoTreeNodes(xmlTreeViewSaved.Nodes[0], xmlTreeView.Nodes[0]))
+            else if (!compareTwoTreeNodes(xmlTreeViewSaved.Nodes[0], xmlTreeView.Nodes[0]))
             {
-                t = true;
+                needToSave = true;
             }
             else
             {
-                t = false;
+                needToSave = false;
             }
-            if (t)
+            if (needToSave)
             {
-                DialogResult m = MessageBox.Show("Your work is not saved. Do you want to discard?", "Work Not Saved", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show("Your work is not saved. Do you want to discard?", "Work Not Saved", MessageBoxButtons.YesNo);
                 // "No" means the user wants to keep the work, so true is returned. "Yes" allows
                 // discarding, so false is returned.
-                if (m == DialogResult.No)
+                if (dialogResult == DialogResult.No)
                 {
-                    t = true;
+                    needToSave = true;
                 }
                 else
                 {
-                    t = false;
+                    needToSave = false;
                 }
             }
-            return t;
+            return needToSave;
         }
 
         #endregion
@@ -641,13 +638,13 @@ namespace RALVAVAN.iQuipment_PC
         private void showUserServiceGroupEntry(Point location)
         {
             TreeNode panelViewNode = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
-            string v = null;
+            string serviceGroupName = null;
             if (panelViewNode != null)
             {
                 TreeNode serviceGroupNode = findSubNode(panelViewNode, global.serviceGroupTag);
                 // Right after an Add, the item just added is the last item. Setting the index to
                 // Count - 1 selects the service group already stored in the tree.
-                v  = (serviceGroupNode.Nodes.Count > 0) ? serviceGroupNode.Nodes[0].Text : null;
+                serviceGroupName = (serviceGroupNode.Nodes.Count > 0) ? serviceGroupNode.Nodes[0].Text : null;
             }
 
             comboBox_ServiceGroup.Items.Clear();
@@ -655,7 +652,7 @@ namespace RALVAVAN.iQuipment_PC
             foreach (string item in appSettings.baseNameList)
             {
                 comboBox_ServiceGroup.Items.Add(item);
-                if ((v != null) && (item == v))
+                if ((serviceGroupName != null) && (item == serviceGroupName))
                 {
                     comboBox_ServiceGroup.SelectedIndex = comboBox_ServiceGroup.Items.Count - 1;
                 }
@@ -677,7 +674,7 @@ namespace RALVAVAN.iQuipment_PC
         }
         private void showData_View_PullDown(Point location)
         {
-            List<string> array = getViewName();
+            List<string> array = getViewNames();
             comboBox_View.Items.Clear();
             if (array != null)
             {
@@ -692,14 +689,14 @@ namespace RALVAVAN.iQuipment_PC
             comboBox_View.Text = "";
             TreeNode panelViewController = findSubNode(xmlTreeView.Nodes[0], global.panelViewTag);
             TreeNode source = findSubNode(panelViewController, global.sourceViewTag);
-            string w = ((source != null) && (source.Nodes.Count > 0)) ? source.Nodes[0].Text : "";
+            string sourceViewName = ((source != null) && (source.Nodes.Count > 0)) ? source.Nodes[0].Text : "";
             // The stored source view name is preselected only when the selected node already has a
             // value child.
             if (xmlTreeView.SelectedNode.Nodes.Count > 0)
             {
                 for (int i = 0; i < comboBox_View.Items.Count; i++)
                 {
-                    if (((source != null) && (comboBox_View.Items[i].ToString() == w)))
+                    if (((source != null) && (comboBox_View.Items[i].ToString() == sourceViewName)))
                     {
                         comboBox_View.SelectedIndex = i;
                     }
@@ -782,9 +779,9 @@ namespace RALVAVAN.iQuipment_PC
             // Only a credit card reader fills the model list; any other parent leaves it empty.
             if (parentNode.Text == global.control_creditCardReaderTag)
             {
-                foreach (string v in global.creditCardReaderModelsTags)
+                foreach (string model in global.creditCardReaderModelsTags)
                 {
-                    comboBox_model.Items.Add(v);
+                    comboBox_model.Items.Add(model);
                 }
             }
             // When there is exactly one model, it is preselected so the user can confirm without
@@ -953,17 +950,17 @@ namespace RALVAVAN.iQuipment_PC
                 {
                     xmlTreeView.SelectedNode.Nodes.Clear();
                 }
-                string x = maskedTextBox_EnterPort.Text.Trim();
-                TreeNode newNode = xmlTreeView.SelectedNode.Nodes.Add(x);
+                string port = maskedTextBox_EnterPort.Text.Trim();
+                TreeNode newNode = xmlTreeView.SelectedNode.Nodes.Add(port);
                 panel_userEntry.Hide();
                 newNode.Tag = global.removable;
                 // A data port is stored both in the saved settings and in SelfHost, so later
                 // data-service calls use it without a restart.
                 if ((string)maskedTextBox_EnterPort.Tag == global.dataPortTag)
                 {
-                    appSettings.theDataPort = x;
+                    appSettings.theDataPort = port;
                     appSettings.saveSettings();
-                    SelfHost.dataService_PortNumber = x;
+                    SelfHost.dataService_PortNumber = port;
                 }
                 xmlTreeView.SelectedNode.ExpandAll();
                 // After the data port is set, the view list is offered straight away. Any failure
@@ -1001,7 +998,7 @@ namespace RALVAVAN.iQuipment_PC
                 }
             }
         }
-        private List<string> getViewName()
+        private List<string> getViewNames()
         {
             string endpoint = SelfHost.dataServices_Endpointaddress();
             DataExchangeClient dataClient = null;
