@@ -62,13 +62,13 @@ namespace RALVAVAN.iQuipment_PC
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ToolStripMenuItem addSettingToServicesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewServicesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeServicesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem portsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem addPortToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewPortToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editDataPortToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editServerPortToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem baseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addGroupToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem manageGroupsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeGroupsToolStripMenuItem;
         private System.Windows.Forms.Panel panel_Config_PortNumber_Add;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button button1;

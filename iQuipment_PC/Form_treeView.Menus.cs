@@ -521,7 +521,7 @@ namespace RALVAVAN.iQuipment_PC
             // found in the list. No name leaves every host open.
             if (groupName.Length > 0)
             {
-                cloaseAHostService(appSettings.getBaseAddress(groupName, false));
+                closeAHostService(appSettings.getBaseAddress(groupName, false));
             }
         }
 
@@ -782,7 +782,7 @@ namespace RALVAVAN.iQuipment_PC
         }
 
 
-        private void fillPhoneTypeComboBox()
+        private void fillKeyboardTypeComboBox()
         {
             comboBox_Select_keyboardType.Items.AddRange(global.iPhoneKeyboards);
         }

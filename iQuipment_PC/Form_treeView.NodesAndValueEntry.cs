@@ -243,7 +243,7 @@ namespace RALVAVAN.iQuipment_PC
         }
         
         // defaults
-        private TreeNode addDegaultNode()
+        private TreeNode addDefaultNode()
         {
             // The detailed-view child holds its own url child, so the url sits two levels below
             // this node.
@@ -324,7 +324,7 @@ namespace RALVAVAN.iQuipment_PC
             node.ExpandAll();
             return node;
         }
-        private TreeNode addBardCodeReaderNode()
+        private TreeNode addBarCodeReaderNode()
         {
             TreeNode node = new TreeNode(global.control_barCodeTag);
             node.Nodes.Add(global.titleTag);

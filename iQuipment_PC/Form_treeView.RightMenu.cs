@@ -559,7 +559,7 @@ namespace RALVAVAN.iQuipment_PC
         /// Dispatches a right-menu choice by its first word (add, remove or insert). The new tag
         /// matches only on the whole text.
         /// </summary>
-        private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void contextMenuStrip_rightMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             ToolStripItem toolStripItem = e.ClickedItem;
             string theText = toolStripItem.Text;
@@ -788,7 +788,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             else if (nodeTag == global.control_defaultTag)
             {
-                addedNode = addDegaultNode();
+                addedNode = addDefaultNode();
                 selectedNode.Nodes.Add(addedNode);
             }
             else if (nodeTag == global.control_reboundButtonsTag)
@@ -829,7 +829,7 @@ namespace RALVAVAN.iQuipment_PC
             }
             else if (nodeTag == global.control_barCodeTag)
             {
-                addedNode = addBardCodeReaderNode();
+                addedNode = addBarCodeReaderNode();
                 selectedNode.Nodes.Add(addedNode);
             }
             else if (nodeTag == global.control_creditCardReaderTag)

@@ -57,7 +57,7 @@ namespace RALVAVAN.iQuipment_PC
             xmlTreeView.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(xmlTreeView_NodeMouseDoubleClick);
             xmlTreeView.AfterSelect += new TreeViewEventHandler(xmlTreeView_AfterSelect);
 
-            contextMenuStrip_rightMenu.ItemClicked +=new ToolStripItemClickedEventHandler(contextMenuStrip1_ItemClicked);
+            contextMenuStrip_rightMenu.ItemClicked +=new ToolStripItemClickedEventHandler(contextMenuStrip_rightMenu_ItemClicked);
 
             hideAllBoxes();
             
@@ -415,7 +415,7 @@ namespace RALVAVAN.iQuipment_PC
                 this.selectServerNameToolStripMenuItem.ShowDropDown();
                 return;
             }
-            fillPhoneTypeComboBox();
+            fillKeyboardTypeComboBox();
             hostServices();
         }
 
@@ -605,7 +605,7 @@ namespace RALVAVAN.iQuipment_PC
             }
         }
 
-        private void cloaseAHostService(String hostUri)
+        private void closeAHostService(String hostUri)
         {
             foreach (WebServiceHost host in appSettings.hostList)
             {

@@ -103,18 +103,18 @@ namespace RALVAVAN.iQuipment_PC
             this.servicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.selectServerNameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addSettingToServicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewServicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeServicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.portsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.addPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editDataPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Ports_sep2 = new System.Windows.Forms.ToolStripSeparator();
-            this.viewPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editServerPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editSecureServerPortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.testHTTPConnectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.testHTTPSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.baseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addGroupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.manageGroupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeGroupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.securityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.requiredLoginToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordTypeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1034,7 +1034,7 @@ namespace RALVAVAN.iQuipment_PC
             this.servicesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.selectServerNameToolStripMenuItem,
             this.addSettingToServicesToolStripMenuItem,
-            this.viewServicesToolStripMenuItem});
+            this.removeServicesToolStripMenuItem});
             this.servicesToolStripMenuItem.Name = "servicesToolStripMenuItem";
             this.servicesToolStripMenuItem.Size = new System.Drawing.Size(61, 20);
             this.servicesToolStripMenuItem.Text = "Services";
@@ -1055,20 +1055,20 @@ namespace RALVAVAN.iQuipment_PC
             this.addSettingToServicesToolStripMenuItem.Text = "Add current setting to Services";
             this.addSettingToServicesToolStripMenuItem.Click += new System.EventHandler(this.addSettingToServicesToolStripMenuItem_Click);
             // 
-            // viewServicesToolStripMenuItem
+            // removeServicesToolStripMenuItem
             // 
-            this.viewServicesToolStripMenuItem.Name = "viewServicesToolStripMenuItem";
-            this.viewServicesToolStripMenuItem.Size = new System.Drawing.Size(235, 22);
-            this.viewServicesToolStripMenuItem.Text = "Remove Services";
-            this.viewServicesToolStripMenuItem.Visible = false;
-            this.viewServicesToolStripMenuItem.Click += new System.EventHandler(this.removeServicesToolStripMenuItem_Click);
+            this.removeServicesToolStripMenuItem.Name = "removeServicesToolStripMenuItem";
+            this.removeServicesToolStripMenuItem.Size = new System.Drawing.Size(235, 22);
+            this.removeServicesToolStripMenuItem.Text = "Remove Services";
+            this.removeServicesToolStripMenuItem.Visible = false;
+            this.removeServicesToolStripMenuItem.Click += new System.EventHandler(this.removeServicesToolStripMenuItem_Click);
             // 
             // portsToolStripMenuItem
             // 
             this.portsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.addPortToolStripMenuItem,
+            this.editDataPortToolStripMenuItem,
             this.toolStripMenuItem_Ports_sep2,
-            this.viewPortToolStripMenuItem,
+            this.editServerPortToolStripMenuItem,
             this.editSecureServerPortToolStripMenuItem,
             this.toolStripMenuItem3,
             this.testHTTPConnectionToolStripMenuItem,
@@ -1077,26 +1077,26 @@ namespace RALVAVAN.iQuipment_PC
             this.portsToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
             this.portsToolStripMenuItem.Text = "Ports";
             // 
-            // addPortToolStripMenuItem
+            // editDataPortToolStripMenuItem
             // 
-            this.addPortToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("addPortToolStripMenuItem.Image")));
-            this.addPortToolStripMenuItem.Name = "addPortToolStripMenuItem";
-            this.addPortToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
-            this.addPortToolStripMenuItem.Text = "Edit Data Source Port";
-            this.addPortToolStripMenuItem.Click += new System.EventHandler(this.editDataPortToolStripMenuItem_Click);
+            this.editDataPortToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("editDataPortToolStripMenuItem.Image")));
+            this.editDataPortToolStripMenuItem.Name = "editDataPortToolStripMenuItem";
+            this.editDataPortToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
+            this.editDataPortToolStripMenuItem.Text = "Edit Data Source Port";
+            this.editDataPortToolStripMenuItem.Click += new System.EventHandler(this.editDataPortToolStripMenuItem_Click);
             // 
             // toolStripMenuItem_Ports_sep2
             // 
             this.toolStripMenuItem_Ports_sep2.Name = "toolStripMenuItem_Ports_sep2";
             this.toolStripMenuItem_Ports_sep2.Size = new System.Drawing.Size(228, 6);
             // 
-            // viewPortToolStripMenuItem
+            // editServerPortToolStripMenuItem
             // 
-            this.viewPortToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("viewPortToolStripMenuItem.Image")));
-            this.viewPortToolStripMenuItem.Name = "viewPortToolStripMenuItem";
-            this.viewPortToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
-            this.viewPortToolStripMenuItem.Text = "Edit HTTP Server Port";
-            this.viewPortToolStripMenuItem.Click += new System.EventHandler(this.editServerPortToolStripMenuItem_Click);
+            this.editServerPortToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("editServerPortToolStripMenuItem.Image")));
+            this.editServerPortToolStripMenuItem.Name = "editServerPortToolStripMenuItem";
+            this.editServerPortToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
+            this.editServerPortToolStripMenuItem.Text = "Edit HTTP Server Port";
+            this.editServerPortToolStripMenuItem.Click += new System.EventHandler(this.editServerPortToolStripMenuItem_Click);
             // 
             // editSecureServerPortToolStripMenuItem
             // 
@@ -1128,7 +1128,7 @@ namespace RALVAVAN.iQuipment_PC
             // 
             this.baseToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addGroupToolStripMenuItem,
-            this.manageGroupsToolStripMenuItem});
+            this.removeGroupsToolStripMenuItem});
             this.baseToolStripMenuItem.Name = "baseToolStripMenuItem";
             this.baseToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
             this.baseToolStripMenuItem.Text = "Groups";
@@ -1140,12 +1140,12 @@ namespace RALVAVAN.iQuipment_PC
             this.addGroupToolStripMenuItem.Text = "Add a Group";
             this.addGroupToolStripMenuItem.Click += new System.EventHandler(this.addGroupToolStripMenuItem_Click);
             // 
-            // manageGroupsToolStripMenuItem
+            // removeGroupsToolStripMenuItem
             // 
-            this.manageGroupsToolStripMenuItem.Name = "manageGroupsToolStripMenuItem";
-            this.manageGroupsToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
-            this.manageGroupsToolStripMenuItem.Text = "Remove a Group";
-            this.manageGroupsToolStripMenuItem.Click += new System.EventHandler(this.removeGroupsToolStripMenuItem_Click);
+            this.removeGroupsToolStripMenuItem.Name = "removeGroupsToolStripMenuItem";
+            this.removeGroupsToolStripMenuItem.Size = new System.Drawing.Size(162, 22);
+            this.removeGroupsToolStripMenuItem.Text = "Remove a Group";
+            this.removeGroupsToolStripMenuItem.Click += new System.EventHandler(this.removeGroupsToolStripMenuItem_Click);
             // 
             // securityToolStripMenuItem
             // 

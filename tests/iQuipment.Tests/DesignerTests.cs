@@ -65,7 +65,7 @@ namespace iQuipment.Tests
         void menu(TreeNode selected, string item)
         {
             window.form.Invoke(new MethodInvoker(() => tree.SelectedNode = selected));
-            window.call("contextMenuStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(item)));
+            window.call("contextMenuStrip_rightMenu_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(item)));
         }
 
         /// <summary>
