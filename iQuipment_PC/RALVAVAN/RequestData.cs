@@ -3,8 +3,8 @@ using System.Xml;
 
 namespace RALVAVAN
 {
-    [DataContract]
-    public class ReqestData
+    [DataContract(Name = "ReqestData")]
+    public class RequestData
     {
         /// <summary>
         /// Serialized under the element name doc, so renaming the property changes the contract.
