@@ -34,8 +34,8 @@ namespace RALVAVAN.iQuipment_PC
         public static List<string> approvedDevices = new List<string>();
         public static List<string> blackListDevices = new List<string>();
 
-        public delegate void openRequesstAdded();
-        public static event openRequesstAdded newRequestEvent;
+        public delegate void openRequestAdded();
+        public static event openRequestAdded newRequestEvent;
 
         public static bool isAuthorized(string deviceID, string accountName)
         {

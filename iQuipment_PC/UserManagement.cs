@@ -28,7 +28,7 @@ namespace RALVAVAN.iQuipment_PC
             tabControl1.SelectedIndexChanged += new EventHandler(tabControl1_SelectedIndexChanged);
             // The static event may be raised off the UI thread, which is why its handler marshals
             // back before touching controls.
-            UserApproveProcess.newRequestEvent += new UserApproveProcess.openRequesstAdded(UserApproveProcess_newRequestEvent);
+            UserApproveProcess.newRequestEvent += new UserApproveProcess.openRequestAdded(UserApproveProcess_newRequestEvent);
             FormClosing += new FormClosingEventHandler(UserManagement_FormClosing);
         }
 
@@ -36,7 +36,7 @@ namespace RALVAVAN.iQuipment_PC
         {
             // Every accept, reject, block, remove, edit or revoke stays in memory until this call.
             UserApproveProcess.saveSettings();
-            UserApproveProcess.newRequestEvent -= new UserApproveProcess.openRequesstAdded(UserApproveProcess_newRequestEvent);
+            UserApproveProcess.newRequestEvent -= new UserApproveProcess.openRequestAdded(UserApproveProcess_newRequestEvent);
         }
 
         void UserApproveProcess_newRequestEvent()
