@@ -21,7 +21,7 @@ namespace RALVAVAN
         public const string sendDataRequestToServices = "/dataRequest";
     }
 
-    public static class UriEmbededResources
+    public static class UriEmbeddedResources
     {
         /// <summary>
         /// Must match the embedded resource names exactly.
