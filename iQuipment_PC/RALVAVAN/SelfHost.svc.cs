@@ -90,7 +90,7 @@ namespace RALVAVAN
                 string IndexPage = null;
 
                 Assembly _assembly = Assembly.GetExecutingAssembly();
-                Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.hello.htm");
+                Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.helloPage);
 
                 using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
                 {
@@ -158,7 +158,7 @@ namespace RALVAVAN
                     string IndexPage = null;
 
                     Assembly _assembly = Assembly.GetExecutingAssembly();
-                    Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.index.htm");
+                    Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.indexPage);
 
                     using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
                     {
@@ -335,7 +335,7 @@ namespace RALVAVAN
                     string IndexPage = null;
 
                     Assembly _assembly = Assembly.GetExecutingAssembly();
-                    Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.Registration.xml");
+                    Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.registrationPage);
 
                     using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
                     {
