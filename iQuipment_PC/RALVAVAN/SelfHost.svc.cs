@@ -940,7 +940,7 @@ namespace RALVAVAN
         }
 
         private static ConcurrentDictionary<string, Object> _lockContrl = new ConcurrentDictionary<string, object>();
-        private static string defaultPortNumber = "8001";
+        private static string defaultPortNumber = global.defaultDataPortNumber;
         private static string _dataService_PortNumber = defaultPortNumber;
         public static List<String> ApproveIP = new List<string>();
 
