@@ -33,7 +33,7 @@ namespace RALVAVAN
         private string dataNameTag = "dataName";
         private string dataValueTag = "dataValue";
         private string dataTypeTag = "dataType";
-        private string nexViewTag = "view.Next";
+        private string nextViewTag = "view.Next";
         ConcurrentDictionary<String, aMembershipRequest> _memberShipRequestList = new ConcurrentDictionary<String,aMembershipRequest>();
 
         List<String> AllowedDevices = new List<String>();
@@ -127,10 +127,10 @@ namespace RALVAVAN
 
             if (result == true) // first authorize, if success, add to lock dictionary.
             {
-                if (!_lockContrl.ContainsKey(clientIP))
+                if (!_lockControl.ContainsKey(clientIP))
                 {
                     object lockObject = new Object();
-                    _lockContrl.TryAdd(clientIP, lockObject);
+                    _lockControl.TryAdd(clientIP, lockObject);
                 }
 
                 return true;
@@ -479,7 +479,7 @@ namespace RALVAVAN
                 DataExchangeClient dataServices = dataExchangeClient();
 
 
-                bool dataExchangeRequestSucessful = true;
+                bool dataExchangeRequestSuccessful = true;
 
                 if (requestList.Count > 0)
                 {
@@ -489,7 +489,7 @@ namespace RALVAVAN
                     }
                     catch (Exception ex)
                     {
-                        dataExchangeRequestSucessful = false;
+                        dataExchangeRequestSuccessful = false;
                         String errorMessage = "Exception occurs when begin data request. Error:" + ex.Message;
                         _TextXmlWriter.WriteElementString(messageTag, errorMessage);
                     }
@@ -498,7 +498,7 @@ namespace RALVAVAN
                 // Handle flat requests
                 foreach (XmlElement dataRequestNode in requestList)
                 {
-                    if (dataExchangeRequestSucessful == false) { break; }
+                    if (dataExchangeRequestSuccessful == false) { break; }
                     myResult = null;
                     if (dataRequestNode.GetElementsByTagName(dataNameTag) != null && dataRequestNode.GetElementsByTagName(dataNameTag)[0] != null)
                     {
@@ -826,11 +826,11 @@ namespace RALVAVAN
 
                     if (!String.IsNullOrEmpty(requestPage))
                     {
-                        _TextXmlWriter.WriteElementString(nexViewTag, requestPage);
+                        _TextXmlWriter.WriteElementString(nextViewTag, requestPage);
                     }
                     else if (!String.IsNullOrEmpty(newViewTitle))
                     {
-                        _TextXmlWriter.WriteElementString(nexViewTag, newViewTitle);
+                        _TextXmlWriter.WriteElementString(nextViewTag, newViewTitle);
                     }
                     dataServices.clientResetViewChange(clientIP, viewName);
 
@@ -939,7 +939,7 @@ namespace RALVAVAN
             }
         }
 
-        private static ConcurrentDictionary<string, Object> _lockContrl = new ConcurrentDictionary<string, object>();
+        private static ConcurrentDictionary<string, Object> _lockControl = new ConcurrentDictionary<string, object>();
         private static string defaultPortNumber = global.defaultDataPortNumber;
         private static string _dataService_PortNumber = defaultPortNumber;
         public static List<String> ApproveIP = new List<string>();
