@@ -87,17 +87,17 @@ namespace RALVAVAN
             try
             {
                 WebOperationContext.Current.OutgoingResponse.ContentType = "text/html";
-                string IndexPage = null;
+                string helloPage = null;
 
                 Assembly _assembly = Assembly.GetExecutingAssembly();
-                Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.helloPage);
+                Stream _helloStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.helloPage);
 
-                using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
+                using (StreamReader _TextStreamReader = new StreamReader(_helloStream))
                 {
-                    IndexPage = _TextStreamReader.ReadToEnd();
+                    helloPage = _TextStreamReader.ReadToEnd();
                 }
 
-                return new MemoryStream(Encoding.UTF8.GetBytes(IndexPage));
+                return new MemoryStream(Encoding.UTF8.GetBytes(helloPage));
             }
             catch (Exception ex)
             {
@@ -332,17 +332,17 @@ namespace RALVAVAN
                 try
                 {
                     WebOperationContext.Current.OutgoingResponse.ContentType = "text/html";
-                    string IndexPage = null;
+                    string registrationPage = null;
 
                     Assembly _assembly = Assembly.GetExecutingAssembly();
-                    Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.registrationPage);
+                    Stream _registrationStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.registrationPage);
 
-                    using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
+                    using (StreamReader _TextStreamReader = new StreamReader(_registrationStream))
                     {
-                        IndexPage = _TextStreamReader.ReadToEnd();
+                        registrationPage = _TextStreamReader.ReadToEnd();
                     }
 
-                    return new MemoryStream(Encoding.UTF8.GetBytes(IndexPage));
+                    return new MemoryStream(Encoding.UTF8.GetBytes(registrationPage));
                 }
                 catch (Exception ex)
                 {
