@@ -129,8 +129,7 @@ namespace RALVAVAN
             {
                 if (!_lockControl.ContainsKey(clientIP))
                 {
-                    object lockObject = new Object();
-                    _lockControl.TryAdd(clientIP, lockObject);
+                    _lockControl.TryAdd(clientIP, new Object());
                 }
 
                 return true;
@@ -364,7 +363,6 @@ namespace RALVAVAN
             {
                 try
                 {
-                    String page = pageName;
                     if (!isAuthorized(clientIP) && pageName.ToLower() != (global.registrationViewName + ".xml").ToLower())
                     {
                         requestPageBeforeLogin[clientIP] = pageName;
@@ -374,13 +372,13 @@ namespace RALVAVAN
                     {
                         requestPageBeforeLogin[clientIP] = "";
                     }
-                    if (!String.IsNullOrEmpty(page))
+                    if (!String.IsNullOrEmpty(pageName))
                     {
                         WebOperationContext.Current.OutgoingResponse.ContentType = "text/xml";
 
 
                         StreamReader _stream = null;
-                        String pagePath = resolvePagePath(page);
+                        String pagePath = resolvePagePath(pageName);
                         if (pagePath != null && File.Exists(pagePath))
                         {
                             _stream = new StreamReader(pagePath, Encoding.UTF8);
@@ -490,8 +488,7 @@ namespace RALVAVAN
                     catch (Exception ex)
                     {
                         dataExchangeRequestSuccessful = false;
-                        String errorMessage = "Exception occurs when begin data request. Error:" + ex.Message;
-                        _TextXmlWriter.WriteElementString(messageTag, errorMessage);
+                        _TextXmlWriter.WriteElementString(messageTag, "Exception occurs when begin data request. Error:" + ex.Message);
                     }
                 }
 
@@ -843,8 +840,7 @@ namespace RALVAVAN
                 }
                 catch (Exception ex)
                 {
-                    string errorMessage = "Exception occurs when End data request. Error:" + ex.Message;
-                    _TextXmlWriter.WriteElementString(messageTag, errorMessage);
+                    _TextXmlWriter.WriteElementString(messageTag, "Exception occurs when End data request. Error:" + ex.Message);
                 }
 
                 if (dataServices != null && dataServices.State == CommunicationState.Opened)
@@ -952,9 +948,7 @@ namespace RALVAVAN
         //dataExchangeClient
         public static DataExchangeClient dataExchangeClient()
         {            
-            string _hostEndpointAddress = dataServices_Endpointaddress();
-            DataExchangeClient _hostdataExchangeClient = new DataExchangeClient(new NetTcpBinding(), new EndpointAddress(_hostEndpointAddress));
-            return _hostdataExchangeClient;
+            return new DataExchangeClient(new NetTcpBinding(), new EndpointAddress(dataServices_Endpointaddress()));
         }
 
         private ConcurrentDictionary<String, String> requestPageBeforeLogin = new ConcurrentDictionary<String, String>();
