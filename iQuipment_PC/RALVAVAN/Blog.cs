@@ -156,21 +156,21 @@ namespace RALVAVAN
         public static bool GetFromQueryString(String name, out int value)
         {
             value = 0;
-            string startString = WebOperationContext
+            string valueString = WebOperationContext
                                         .Current
                                         .IncomingRequest
                                         .UriTemplateMatch
                                         .QueryParameters[name];
 
-            return !String.IsNullOrEmpty(startString) && Int32.TryParse(startString, out value);
+            return !String.IsNullOrEmpty(valueString) && Int32.TryParse(valueString, out value);
         }
         public static bool GetBooleanFromQueryString(string name)
         {
             bool b = false;
 
             // A missing or unparseable value gives false.
-            string sb = WebOperationContext.Current.IncomingRequest.UriTemplateMatch.QueryParameters[name];
-            bool.TryParse(sb, out b);
+            string valueString = WebOperationContext.Current.IncomingRequest.UriTemplateMatch.QueryParameters[name];
+            bool.TryParse(valueString, out b);
             return b;
         }
     }
