@@ -33,7 +33,7 @@ namespace RALVAVAN
         private string dataNameTag = "dataName";
         private string dataValueTag = "dataValue";
         private string dataTypeTag = "dataType";
-        private string nexViewTag = "view.Next";
+        private string nextViewTag = "view.Next";
         ConcurrentDictionary<String, aMembershipRequest> _memberShipRequestList = new ConcurrentDictionary<String,aMembershipRequest>();
 
         List<String> AllowedDevices = new List<String>();
@@ -87,17 +87,17 @@ namespace RALVAVAN
             try
             {
                 WebOperationContext.Current.OutgoingResponse.ContentType = "text/html";
-                string IndexPage = null;
+                string helloPage = null;
 
                 Assembly _assembly = Assembly.GetExecutingAssembly();
-                Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.hello.htm");
+                Stream _helloStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.helloPage);
 
-                using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
+                using (StreamReader _TextStreamReader = new StreamReader(_helloStream))
                 {
-                    IndexPage = _TextStreamReader.ReadToEnd();
+                    helloPage = _TextStreamReader.ReadToEnd();
                 }
 
-                return new MemoryStream(Encoding.UTF8.GetBytes(IndexPage));
+                return new MemoryStream(Encoding.UTF8.GetBytes(helloPage));
             }
             catch (Exception ex)
             {
@@ -127,10 +127,9 @@ namespace RALVAVAN
 
             if (result == true) // first authorize, if success, add to lock dictionary.
             {
-                if (!_lockContrl.ContainsKey(clientIP))
+                if (!_lockControl.ContainsKey(clientIP))
                 {
-                    object lockObject = new Object();
-                    _lockContrl.TryAdd(clientIP, lockObject);
+                    _lockControl.TryAdd(clientIP, new Object());
                 }
 
                 return true;
@@ -158,7 +157,7 @@ namespace RALVAVAN
                     string IndexPage = null;
 
                     Assembly _assembly = Assembly.GetExecutingAssembly();
-                    Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.index.htm");
+                    Stream _IndexStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.indexPage);
 
                     using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
                     {
@@ -332,17 +331,17 @@ namespace RALVAVAN
                 try
                 {
                     WebOperationContext.Current.OutgoingResponse.ContentType = "text/html";
-                    string IndexPage = null;
+                    string registrationPage = null;
 
                     Assembly _assembly = Assembly.GetExecutingAssembly();
-                    Stream _IndexStream = _assembly.GetManifestResourceStream("RALVAVAN.Registration.xml");
+                    Stream _registrationStream = _assembly.GetManifestResourceStream(UriEmbeddedResources.registrationPage);
 
-                    using (StreamReader _TextStreamReader = new StreamReader(_IndexStream))
+                    using (StreamReader _TextStreamReader = new StreamReader(_registrationStream))
                     {
-                        IndexPage = _TextStreamReader.ReadToEnd();
+                        registrationPage = _TextStreamReader.ReadToEnd();
                     }
 
-                    return new MemoryStream(Encoding.UTF8.GetBytes(IndexPage));
+                    return new MemoryStream(Encoding.UTF8.GetBytes(registrationPage));
                 }
                 catch (Exception ex)
                 {
@@ -364,7 +363,6 @@ namespace RALVAVAN
             {
                 try
                 {
-                    String page = pageName;
                     if (!isAuthorized(clientIP) && pageName.ToLower() != (global.registrationViewName + ".xml").ToLower())
                     {
                         requestPageBeforeLogin[clientIP] = pageName;
@@ -374,13 +372,13 @@ namespace RALVAVAN
                     {
                         requestPageBeforeLogin[clientIP] = "";
                     }
-                    if (!String.IsNullOrEmpty(page))
+                    if (!String.IsNullOrEmpty(pageName))
                     {
                         WebOperationContext.Current.OutgoingResponse.ContentType = "text/xml";
 
 
                         StreamReader _stream = null;
-                        String pagePath = resolvePagePath(page);
+                        String pagePath = resolvePagePath(pageName);
                         if (pagePath != null && File.Exists(pagePath))
                         {
                             _stream = new StreamReader(pagePath, Encoding.UTF8);
@@ -479,7 +477,7 @@ namespace RALVAVAN
                 DataExchangeClient dataServices = dataExchangeClient();
 
 
-                bool dataExchangeRequestSucessful = true;
+                bool dataExchangeRequestSuccessful = true;
 
                 if (requestList.Count > 0)
                 {
@@ -489,16 +487,15 @@ namespace RALVAVAN
                     }
                     catch (Exception ex)
                     {
-                        dataExchangeRequestSucessful = false;
-                        String errorMessage = "Exception occurs when begin data request. Error:" + ex.Message;
-                        _TextXmlWriter.WriteElementString(messageTag, errorMessage);
+                        dataExchangeRequestSuccessful = false;
+                        _TextXmlWriter.WriteElementString(messageTag, "Exception occurs when begin data request. Error:" + ex.Message);
                     }
                 }
 
                 // Handle flat requests
                 foreach (XmlElement dataRequestNode in requestList)
                 {
-                    if (dataExchangeRequestSucessful == false) { break; }
+                    if (dataExchangeRequestSuccessful == false) { break; }
                     myResult = null;
                     if (dataRequestNode.GetElementsByTagName(dataNameTag) != null && dataRequestNode.GetElementsByTagName(dataNameTag)[0] != null)
                     {
@@ -826,11 +823,11 @@ namespace RALVAVAN
 
                     if (!String.IsNullOrEmpty(requestPage))
                     {
-                        _TextXmlWriter.WriteElementString(nexViewTag, requestPage);
+                        _TextXmlWriter.WriteElementString(nextViewTag, requestPage);
                     }
                     else if (!String.IsNullOrEmpty(newViewTitle))
                     {
-                        _TextXmlWriter.WriteElementString(nexViewTag, newViewTitle);
+                        _TextXmlWriter.WriteElementString(nextViewTag, newViewTitle);
                     }
                     dataServices.clientResetViewChange(clientIP, viewName);
 
@@ -843,8 +840,7 @@ namespace RALVAVAN
                 }
                 catch (Exception ex)
                 {
-                    string errorMessage = "Exception occurs when End data request. Error:" + ex.Message;
-                    _TextXmlWriter.WriteElementString(messageTag, errorMessage);
+                    _TextXmlWriter.WriteElementString(messageTag, "Exception occurs when End data request. Error:" + ex.Message);
                 }
 
                 if (dataServices != null && dataServices.State == CommunicationState.Opened)
@@ -939,8 +935,8 @@ namespace RALVAVAN
             }
         }
 
-        private static ConcurrentDictionary<string, Object> _lockContrl = new ConcurrentDictionary<string, object>();
-        private static string defaultPortNumber = "8001";
+        private static ConcurrentDictionary<string, Object> _lockControl = new ConcurrentDictionary<string, object>();
+        private static string defaultPortNumber = global.defaultDataPortNumber;
         private static string _dataService_PortNumber = defaultPortNumber;
         public static List<String> ApproveIP = new List<string>();
 
@@ -952,9 +948,7 @@ namespace RALVAVAN
         //dataExchangeClient
         public static DataExchangeClient dataExchangeClient()
         {            
-            string _hostEndpointAddress = dataServices_Endpointaddress();
-            DataExchangeClient _hostdataExchangeClient = new DataExchangeClient(new NetTcpBinding(), new EndpointAddress(_hostEndpointAddress));
-            return _hostdataExchangeClient;
+            return new DataExchangeClient(new NetTcpBinding(), new EndpointAddress(dataServices_Endpointaddress()));
         }
 
         private ConcurrentDictionary<String, String> requestPageBeforeLogin = new ConcurrentDictionary<String, String>();
