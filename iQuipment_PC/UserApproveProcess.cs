@@ -42,15 +42,15 @@ namespace RALVAVAN.iQuipment_PC
             return !isDeviceInBlackList(deviceID) && isDeviceInApprovedList(deviceID) && accountName != null && approvedUsers.ContainsKey(accountName);
         }
 
-        public static global.registrationRespose SubmitMemberShipRequest(aMembershipRequest request)
+        public static global.registrationResponse SubmitMemberShipRequest(aMembershipRequest request)
         {
             if (isAuthorized(request.deviceID, request.account.accountName))
             {
-                return global.registrationRespose.alreadyRegistered;
+                return global.registrationResponse.alreadyRegistered;
             }
             if (openRequests.Exists(r => r == request || r.deviceID == request.deviceID))
             {
-                return global.registrationRespose.duplicateRequest;
+                return global.registrationResponse.duplicateRequest;
             }
             request.applicationDate = DateTime.Now;
             openRequests.Add(request);
@@ -58,7 +58,7 @@ namespace RALVAVAN.iQuipment_PC
             {
                 newRequestEvent();
             }
-            return global.registrationRespose.success;
+            return global.registrationResponse.success;
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace GlobalAndAppSettings
         public const string registrationViewName = "Registration";
         public const string registrationAccountName = "accountName";
 
-        public enum registrationRespose { success, duplicateRequest, alreadyRegistered }
+        public enum registrationResponse { success, duplicateRequest, alreadyRegistered }
 
         public static bool isLicensed = false;
 

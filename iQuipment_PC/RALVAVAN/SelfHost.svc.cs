@@ -642,20 +642,20 @@ namespace RALVAVAN
                                                     {
                                                         if (!String.IsNullOrEmpty(memberShip.account.accountName))
                                                         {
-                                                            global.registrationRespose result = UserApproveProcess.SubmitMemberShipRequest(memberShip);
+                                                            global.registrationResponse result = UserApproveProcess.SubmitMemberShipRequest(memberShip);
                                                             // 0: sucessfully handle registration
                                                             // 1: has already recieved duplicated registration (IP duplicated), 
                                                             // 2: already approved (in the approved list).
-                                                            if (result == global.registrationRespose.success)
+                                                            if (result == global.registrationResponse.success)
                                                             {
                                                                 _TextXmlWriter.WriteElementString(messageTag, "Received registration request. Wait for approval.");
                                                                 requestPage = "back";
                                                             }
-                                                            else if (result == global.registrationRespose.duplicateRequest)
+                                                            else if (result == global.registrationResponse.duplicateRequest)
                                                             {
                                                                 _TextXmlWriter.WriteElementString(messageTag, "Duplicate request.");
                                                             }
-                                                            else if (result == global.registrationRespose.alreadyRegistered)
+                                                            else if (result == global.registrationResponse.alreadyRegistered)
                                                             {
                                                                 _TextXmlWriter.WriteElementString(messageTag, "You are already registered.");
                                                             }

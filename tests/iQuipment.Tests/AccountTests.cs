@@ -32,8 +32,8 @@ namespace iQuipment.Tests
         public void onlyAnApprovedUserOnAnApprovedDeviceIsAuthorized()
         {
             UserApproveProcess.aMembershipRequest request = newRequest("ann", "phone-1");
-            Assert.Equal(global.registrationRespose.success, UserApproveProcess.SubmitMemberShipRequest(request));
-            Assert.Equal(global.registrationRespose.duplicateRequest, UserApproveProcess.SubmitMemberShipRequest(newRequest("ann", "phone-1")));
+            Assert.Equal(global.registrationResponse.success, UserApproveProcess.SubmitMemberShipRequest(request));
+            Assert.Equal(global.registrationResponse.duplicateRequest, UserApproveProcess.SubmitMemberShipRequest(newRequest("ann", "phone-1")));
             Assert.False(UserApproveProcess.isAuthorized("phone-1", "ann"));
 
             Assert.True(UserApproveProcess.AcceptAMembershipRequest(request));
@@ -41,7 +41,7 @@ namespace iQuipment.Tests
             Assert.True(UserApproveProcess.isAuthorized("phone-1", "ann"));
             Assert.False(UserApproveProcess.isAuthorized("phone-1", "bob"));
             Assert.False(UserApproveProcess.isAuthorized("phone-2", "ann"));
-            Assert.Equal(global.registrationRespose.alreadyRegistered, UserApproveProcess.SubmitMemberShipRequest(newRequest("ann", "phone-1")));
+            Assert.Equal(global.registrationResponse.alreadyRegistered, UserApproveProcess.SubmitMemberShipRequest(newRequest("ann", "phone-1")));
 
             UserApproveProcess.addDeviceToBlackList("phone-1");
             Assert.False(UserApproveProcess.isAuthorized("phone-1", "ann"));
